@@ -881,6 +881,40 @@ namespace Lambda_Simulator
                 comboBox1.Text = "NoComm";
             }
         }
+
+        /// <summary>
+        /// Finds the first Bluetooth device whose name starts with "CLS" and returns the name of the
+        /// serial port bound to its address, "" when there is none, or an exception's message.
+        /// </summary>
+        private String SearchBT_CLS_Device()
+        {
+            try
+            {
+                BluetoothClient client = new BluetoothClient();
+                foreach (BluetoothDeviceInfo device in client.DiscoverDevices())
+                {
+                    if (device.DeviceName.StartsWith("CLS"))
+                    {
+                        txtCLSModule.Text = device.DeviceName;
+                        txtMACBT.Text = device.DeviceAddress.ToString();
+                        // A Bluetooth serial port carries the device address in its PNP device ID.
+                        ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT DeviceID, PNPDeviceID FROM Win32_SerialPort");
+                        foreach (ManagementObject port in searcher.Get())
+                        {
+                            if (port["PNPDeviceID"].ToString().Contains(txtMACBT.Text))
+                            {
+                                return port["DeviceID"].ToString();
+                            }
+                        }
+                    }
+                }
+                return "";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
         private void pictureBox2_Click(object sender, EventArgs e)
         {
             AboutBox1 aboutBox = new AboutBox1();
