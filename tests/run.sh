@@ -9,4 +9,4 @@ gcc -shared -fPIC -o stubs/bin/ptyshim.so stubs/ptyshim.c -ldl
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" \
-    mono "$runner" tests/bin/Debug/net48/Tests.dll "$@"
+    mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@"
