@@ -388,7 +388,7 @@ namespace Lambda_Simulator
                         if (buttonLinkSignals.BackColor == Color.Red)
                         {
                             buttonLinkSignals.BackgroundImage = Lambda_Simulator.Properties.Resources.btnDeviceCheck;
-                            ChangeToolTipSetLinkMode();
+                            ChangeToolTipSetMixMode(Channel1_CorrectionPrct.Value);
                             buttonLinkSignals.BackColor = Color.Lime;
                         }
                     }

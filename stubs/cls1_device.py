@@ -236,7 +236,10 @@ class Device:
 
         minutes = int((time.time() - self.runtime_start) / 60)
         days, hours, minutes = minutes // 1440, minutes // 60 % 24, minutes % 60
-        status = MODE_BITS[self.mode] | (1 if self.is_recording else 0)
+        # While recording, bit 0 takes the place of the user-values bit (the app shows bit 1's
+        # text over bit 0's); link and mix keep their bits.
+        mode = 0 if self.is_recording and self.mode == 'U' else MODE_BITS[self.mode]
+        status = mode | (1 if self.is_recording else 0)
         first = BATTERY
         if self.polls % 10 == 0:
             status |= 0x80
