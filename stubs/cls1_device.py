@@ -168,6 +168,7 @@ class Device:
         self.calibration = bytearray(data[:5])
         if data[5] == 0xC0:
             self.runtime_start = time.time()
+        log('calibration %s%s' % (list(data[:5]), ', runtime cleared' if data[5] == 0xC0 else ''))
 
     def upload(self):
         """'F': 48 blocks of 512 bytes, then a final block whose last byte alone is new."""
