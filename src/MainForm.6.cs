@@ -284,7 +284,7 @@ namespace Lambda_Simulator
                 
                 xmlEEPROM.WriteEndDocument();
                 xmlEEPROM.Close();
-                BinaryEEPROMData.CopyTo(eepromData, 0);
+                Array.Copy(BinaryEEPROMData, 1, eepromData, 0, size);
                 eepromDataAvailable = true;
                 
             }
