@@ -30,7 +30,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 Ui.YesNoAnswer = DialogResult.No;
                 app.Click("BtnSearchCLS");
                 Assert.Equal(new[] { "Close current connection" }, Ui.Messages);

@@ -55,16 +55,6 @@ namespace Tests
             return frame.Left == target.Left - 2 && frame.Top == target.Top - 2;
         }
 
-        /// <summary>Types the port into the port box and presses START.</summary>
-        static void Connect(App app, string port)
-        {
-            Ui.Run(() =>
-            {
-                app.Field<ComboBox>("comboBox1").Text = port;
-                app.Field<CheckBox>("checkBoxStartStopComm").Checked = true;
-            });
-        }
-
         static string[] Commands(Device device)
         {
             return device.Log.Split('\n').Where(l => l.Contains("command")).Select(l => l.Substring(l.Length - 2, 1)).ToArray();
@@ -76,7 +66,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 Assert.StartsWith("CLS1,SN 0001,Firmware 2.60", Text(app, "textBox1"));
                 Assert.Equal("STOP", Text(app, "checkBoxStartStopComm"));
                 for (int channel = 1; channel <= 4; channel++)
@@ -111,7 +101,7 @@ namespace Tests
         {
             using (var app = new App())
             {
-                Connect(app, "/tmp/no-such-dir/ttyCLS");
+                app.Connect("/tmp/no-such-dir/ttyCLS");
                 Assert.Single(Ui.Messages);
                 Assert.Contains("No such file or directory", Ui.Messages[0]);
                 Assert.Contains("No response!", Ui.Messages[0]);
@@ -126,7 +116,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 // The 10th poll carries the runtime counter; by then nine battery readings fill the average.
                 Assert.True(Ui.Until(() => app.Field<TextBox>("txt_Runtime").Text.Length > 0
                     && Math.Abs(app.Field<Tank>("BatteryValueTank").Value - 806 * 5.0 / 1023 * 3.2) < 0.001, 5000));
@@ -151,7 +141,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 Ui.Run(() =>
                 {
                     app.Field<NumericEdit>("Channel2_LimitHigh").Value = 0.88;
@@ -187,7 +177,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 app.Click("buttonMIX");
                 AwaitMode(app, "Mixing Input with setpoint...", "buttonLinkSignals");
                 app.Click("buttonPlay");
@@ -214,7 +204,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 var link = app.Field<Button>("buttonLinkSignals");
                 app.Click("buttonMIX");
                 AwaitMode(app, "Mixing Input with setpoint...");
@@ -255,7 +245,7 @@ namespace Tests
             using (var app = new App())
             {
                 fake.Replies['R'] = Bytes("?CLS1,SN 0002,Firmware 2.60");
-                Connect(app, fake.Port);
+                app.Connect(fake.Port);
                 Assert.Equal(new[] { "error" }, Ui.Messages);
                 Assert.False(Ui.Get(() => app.Field<System.IO.Ports.SerialPort>("serialPort1").IsOpen));
                 Ui.Pump(300);
@@ -273,7 +263,7 @@ namespace Tests
                 fake.Replies['e'] = Settings('>', 45, 1);
                 // A good frame: outputs 10..13, inputs 20..23, battery 640, address 1500, user values, LEDs 1 and 3.
                 fake.Replies['D'] = Frame(0, 10, 11, 12, 13, 20, 21, 22, 23, 0x80, 0x02, 0, 0, 0xDC, 0x05, 0x02, 0, 0x05);
-                Connect(app, fake.Port);
+                app.Connect(fake.Port);
                 Assert.Equal(0.78, Value(app, "Channel1_LimitHigh"), 2);
                 Assert.True(Ui.Until(() => app.Field<NumericEdit>("EEPROM_ADDRESS").Value == 1500, 3000));
                 Assert.Equal(476, Ui.Get(() => app.Field<ProgressBar>("progressBar1").Value));
@@ -332,68 +322,6 @@ namespace Tests
             block[81] = 50;
             block[87] = 10;
             return new[] { (byte)header }.Concat(block).Concat(new[] { (byte)(block.Sum(b => b) + error) }).ToArray();
-        }
-    }
-
-    /// <summary>
-    /// A device the test answers itself on its own socat pty pair: each command byte is answered
-    /// with Replies[command] (nothing when absent); after 'C' the 101 settings bytes are read
-    /// into Written and answered with Replies['c'].
-    /// </summary>
-    sealed class FakeDevice : IDisposable
-    {
-        public readonly ConcurrentDictionary<char, byte[]> Replies = new ConcurrentDictionary<char, byte[]>();
-        public readonly byte[] Written = new byte[101];
-        public string Commands = "";
-        public int Polls;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "cls1-fake-" + Guid.NewGuid().ToString("N"));
-        readonly Process socat;
-
-        public string Port { get { return Path.Combine(dir, "A"); } }
-
-        public FakeDevice()
-        {
-            Directory.CreateDirectory(dir);
-            socat = Process.Start(new ProcessStartInfo("socat", string.Format(
-                "pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir)) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "B")); i++) Thread.Sleep(20);
-            var input = new FileStream(Path.Combine(dir, "B"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
-            var output = new FileStream(Path.Combine(dir, "B"), FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
-            new Thread(() => Serve(input, output)) { IsBackground = true }.Start();
-        }
-
-        void Serve(Stream input, Stream output)
-        {
-            try
-            {
-                int command;
-                while ((command = input.ReadByte()) >= 0)
-                {
-                    if (command == 'D') Polls++;
-                    else Commands += (char)command;
-                    byte[] reply;
-                    Replies.TryGetValue((char)command, out reply);
-                    Send(output, reply);
-                    if (command == 'C')
-                    {
-                        for (int i = 0; i < Written.Length; i++) Written[i] = (byte)input.ReadByte();
-                        Send(output, Replies['c']);
-                    }
-                }
-            }
-            catch (IOException) { }
-        }
-
-        static void Send(Stream output, byte[] reply)
-        {
-            if (reply == null) return;
-            output.Write(reply, 0, reply.Length);
-            output.Flush();
-        }
-
-        public void Dispose()
-        {
-            try { socat.Kill(); } catch (Exception) { }
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 var dialog = new Dialog(WriteHex(GoodHex));
                 Ui.Run(() => app.Field<TabControl>("tabControlEX1").SelectedIndex = 1);
                 app.Click("btnFirmwareUpdate");
@@ -95,7 +95,7 @@ namespace Tests
             using (var app = new App())
             {
                 var dialog = new Dialog();
-                app.Connect(device);
+                app.Connect(device.Port);
                 Assert.Contains("CLS has an old firmware (2.50)", Ui.Messages.Single());
                 Assert.Equal(1, Ui.Get(() => app.Field<TabControl>("tabControlEX1").SelectedIndex));
                 Assert.Equal("CLS1 firmware update", dialog.Title);

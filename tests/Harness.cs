@@ -117,6 +117,13 @@ namespace Tests
             }
         }
 
+        /// <summary>Gives the control a mouse press, move or release ("Down", "Move", "Up") at x, y, as the user's mouse does.</summary>
+        public static void Mouse(Control control, string handler, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouse" + handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
@@ -195,12 +202,12 @@ namespace Tests
             Ui.Run(() => Field<Button>(button).PerformClick());
         }
 
-        /// <summary>Types the stand-in's port into the port box and presses START, as a user does.</summary>
-        public void Connect(Device device)
+        /// <summary>Types the port into the port box and presses START, as a user does.</summary>
+        public void Connect(string port)
         {
             Ui.Run(() =>
             {
-                Field<ComboBox>("comboBox1").Text = device.Port;
+                Field<ComboBox>("comboBox1").Text = port;
                 Field<CheckBox>("checkBoxStartStopComm").Checked = true;
             });
         }
@@ -208,6 +215,68 @@ namespace Tests
         public void Dispose()
         {
             Ui.Run(() => Form.Close());
+        }
+    }
+
+    /// <summary>
+    /// A device the test answers itself on its own socat pty pair: each command byte is answered
+    /// with Replies[command] (nothing when absent); after 'C' the 101 settings bytes are read
+    /// into Written and answered with Replies['c'].
+    /// </summary>
+    sealed class FakeDevice : IDisposable
+    {
+        public readonly ConcurrentDictionary<char, byte[]> Replies = new ConcurrentDictionary<char, byte[]>();
+        public readonly byte[] Written = new byte[101];
+        public string Commands = "";
+        public int Polls;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "cls1-fake-" + Guid.NewGuid().ToString("N"));
+        readonly Process socat;
+
+        public string Port { get { return Path.Combine(dir, "A"); } }
+
+        public FakeDevice()
+        {
+            Directory.CreateDirectory(dir);
+            socat = Process.Start(new ProcessStartInfo("socat", string.Format(
+                "pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir)) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "B")); i++) Thread.Sleep(20);
+            var input = new FileStream(Path.Combine(dir, "B"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            var output = new FileStream(Path.Combine(dir, "B"), FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            new Thread(() => Serve(input, output)) { IsBackground = true }.Start();
+        }
+
+        void Serve(Stream input, Stream output)
+        {
+            try
+            {
+                int command;
+                while ((command = input.ReadByte()) >= 0)
+                {
+                    if (command == 'D') Polls++;
+                    else Commands += (char)command;
+                    byte[] reply;
+                    Replies.TryGetValue((char)command, out reply);
+                    Send(output, reply);
+                    if (command == 'C')
+                    {
+                        for (int i = 0; i < Written.Length; i++) Written[i] = (byte)input.ReadByte();
+                        Send(output, Replies['c']);
+                    }
+                }
+            }
+            catch (IOException) { }
+        }
+
+        static void Send(Stream output, byte[] reply)
+        {
+            if (reply == null) return;
+            output.Write(reply, 0, reply.Length);
+            output.Flush();
+        }
+
+        public void Dispose()
+        {
+            try { socat.Kill(); } catch (Exception) { }
         }
     }
 }

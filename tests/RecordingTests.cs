@@ -103,7 +103,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 RecordingsTab(app);
                 Download(app, "", "", null);
                 Assert.Equal(new[] { "Please insert a valid Car brand and type first!" }, Ui.Messages);
@@ -161,14 +161,21 @@ namespace Tests
         [Fact]
         public void DownloadWithAWrongSumSaysSoAndSavesNothing()
         {
-            using (var device = new BadSumDevice(Path.Combine(Dir, "bad")))
+            using (var device = new FakeDevice())
             using (var app = new App())
             {
-                Ui.Run(() =>
-                {
-                    app.Field<ComboBox>("comboBox1").Text = device.Port;
-                    app.Field<CheckBox>("checkBoxStartStopComm").Checked = true;
-                });
+                // Start and polls are answered, the settings read is ignored (wrong sum) and the
+                // download's closing sum is wrong (the right sum of 24576 bytes of 31 is 0).
+                device.Replies['R'] = Encoding.ASCII.GetBytes(">CLS1,SN 0001,Firmware 2.60");
+                device.Replies['e'] = new byte[] { (byte)'>' }.Concat(new byte[100]).Concat(new byte[] { 1 }).ToArray();
+                byte[] frame = { (byte)'!', 40, 40, 40, 40, 20, 20, 20, 20, 0x26, 3, 0, 0, 0, 0, 2, 0, 15, 0 };
+                frame[18] = (byte)frame.Skip(1).Take(17).Sum(b => b);
+                device.Replies['D'] = frame;
+                byte[] recording = Enumerable.Repeat((byte)31, 24578).ToArray();
+                recording[0] = (byte)'>';
+                recording[24577] = 1;
+                device.Replies['E'] = recording;
+                app.Connect(device.Port);
                 RecordingsTab(app);
                 string file = Path.Combine(Dir, "bad.xml");
                 Download(app, "Opel", "Astra", file);
@@ -207,7 +214,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 RecordingsTab(app);
                 app.Click("buttonUPLOAD_EEPROM");
                 Assert.Equal(new[] { "Array is empty" }, Ui.Messages);
@@ -221,7 +228,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 RecordingsTab(app);
                 RecordHalfASecond(app);
                 Ui.YesNoAnswer = DialogResult.No;
@@ -256,64 +263,6 @@ namespace Tests
                 app.Click("button8");
                 Assert.All(Waves(app), wave => Assert.Empty(wave));
             }
-        }
-    }
-
-    /// <summary>
-    /// The test playing a CLS1 on its own socat pty pair: it answers start ('R') and polls ('D'),
-    /// ignores the settings read ('e', wrong sum) and answers a download ('E') with an erased
-    /// recording whose closing sum byte is wrong.
-    /// </summary>
-    sealed class BadSumDevice : IDisposable
-    {
-        readonly string dir;
-        readonly Process socat;
-        readonly FileStream line;
-
-        public BadSumDevice(string dir)
-        {
-            this.dir = Directory.CreateDirectory(dir).FullName;
-            socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}/app pty,raw,echo=0,link={0}/dev", dir)) { UseShellExecute = false });
-            while (!File.Exists(Port) || !File.Exists(Path.Combine(dir, "dev"))) Thread.Sleep(20);
-            line = new FileStream(Path.Combine(dir, "dev"), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-            new Thread(Answer) { IsBackground = true }.Start();
-        }
-
-        public string Port { get { return Path.Combine(dir, "app"); } }
-
-        void Answer()
-        {
-            byte[] frame = { 40, 40, 40, 40, 20, 20, 20, 20, 0x26, 3, 0, 0, 0, 0, 2, 0, 15, 0 };
-            frame[17] = (byte)frame.Take(17).Sum(b => b);
-            byte[] recording = Enumerable.Repeat((byte)31, 24578).ToArray();
-            recording[0] = (byte)'>';
-            recording[24577] = 1;      // the right sum of 24576 bytes of 31 is 0
-            try
-            {
-                int command;
-                while ((command = line.ReadByte()) >= 0)
-                {
-                    if (command == 'R') Send(Encoding.ASCII.GetBytes(">CLS1,SN 0001,Firmware 2.60"));
-                    if (command == 'D') Send(new byte[] { (byte)'!' }.Concat(frame).ToArray());
-                    if (command == 'e') Send(new byte[] { (byte)'>' }.Concat(new byte[100]).Concat(new byte[] { 1 }).ToArray());
-                    if (command == 'E') Send(recording);
-                }
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        void Send(byte[] data)
-        {
-            line.Write(data, 0, data.Length);
-            line.Flush();
-        }
-
-        public void Dispose()
-        {
-            socat.Kill();
-            socat.WaitForExit();
         }
     }
 }

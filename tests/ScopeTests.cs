@@ -18,7 +18,7 @@ namespace Tests
         static App ConnectedOnScopeTab(Device device)
         {
             var app = new App();
-            app.Connect(device);
+            app.Connect(device.Port);
             Ui.Run(() => app.Field<TabControl>("tabControlEX1").SelectedIndex = 3);
             return app;
         }
@@ -125,15 +125,12 @@ namespace Tests
             var graph = app.Field<WaveformGraph>("SCOOP");
             MethodInfo row = typeof(WaveformGraph).GetMethod("ValueToY", BindingFlags.NonPublic | BindingFlags.Instance);
             Func<double, int> y = v => (int)Math.Round((float)row.Invoke(graph, new object[] { v }));
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
-            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
             Ui.Run(() => graph.Update());
             int from = Ui.Get(() => y(app.Field<XYCursor>(cursor).YPosition)), to = Ui.Get(() => y(volts));
-            Ui.Run(() => down.Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, from, 0) }));
-            Ui.Run(() => move.Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 300, to, 0) }));
+            Ui.Run(() => Ui.Mouse(graph, "Down", 300, from));
+            Ui.Run(() => Ui.Mouse(graph, "Move", 300, to));
             Ui.Run(() => graph.Update());
-            Ui.Run(() => up.Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, to, 0) }));
+            Ui.Run(() => Ui.Mouse(graph, "Up", 300, to));
         }
 
         [Fact]

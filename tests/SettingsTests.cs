@@ -92,11 +92,11 @@ namespace Tests
                 var line = app.Field<Control>("l");
                 int x = slide.Width - 6, y = PointerY(slide, 0.9);
                 Assert.False(Ui.Get(() => line.Visible));
-                Ui.Run(() => Mouse(slide, "OnMouseDown", x, y));
+                Ui.Run(() => Ui.Mouse(slide, "Down", x, y));
                 Assert.True(Ui.Get(() => line.Visible && line.Parent == app.Field<TabPage>("tabPageEX1")));
-                Ui.Run(() => Mouse(slide, "OnMouseMove", x, y - 20));
+                Ui.Run(() => Ui.Mouse(slide, "Move", x, y - 20));
                 Assert.True(Ui.Get(() => line.Visible));
-                Ui.Run(() => Mouse(slide, "OnMouseUp", x, y - 20));
+                Ui.Run(() => Ui.Mouse(slide, "Up", x, y - 20));
                 Assert.False(Ui.Get(() => line.Visible));
             }
         }
@@ -107,7 +107,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 var sliders = Enumerable.Range(1, 4).Select(n => app.Field<Slider>("ctlSlider" + n)).ToArray();
                 Assert.True(Ui.Until(() => sliders.All(s => s.ValueVoltOUT > 0 && s.ValueVoltIN > 0)));
                 // User values: every output is its limit high, 0.78 V = byte 40; inputs are the stand-in's 0.1 .. 0.9 V triangle.
@@ -247,7 +247,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 RevealCalibration(app);
                 // The shown calibration edits get the battery volts of each poll (the stand-in's 12.6 V).
                 Assert.True(Ui.Until(() => Math.Abs(app.Field<NumericEdit>("UBatt_ForCalibration").Value - 12.6) < 0.05));
@@ -266,7 +266,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 RevealCalibration(app);
                 string[] edits = Calibration.Skip(5).Take(5).ToArray();
                 string[] typed = { "3", "-10", "0", "128", "-127" };
@@ -367,8 +367,8 @@ namespace Tests
                 var slide = app.Field<NationalInstruments.UI.WindowsForms.Slide>("slide1_ScalingOutput");
                 Ui.Run(() =>
                 {
-                    Mouse(slide, "OnMouseDown", slide.Width / 2, slide.Height / 2);
-                    Mouse(slide, "OnMouseUp", slide.Width / 2, slide.Height / 2);
+                    Ui.Mouse(slide, "Down", slide.Width / 2, slide.Height / 2);
+                    Ui.Mouse(slide, "Up", slide.Width / 2, slide.Height / 2);
                 });
                 double value = Ui.Get(() => slide.Value);
                 Assert.InRange(value, 30, 70);
@@ -410,19 +410,13 @@ namespace Tests
             return (int)typeof(AxCWSlide).GetMethod("YFromValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(slide, new object[] { value });
         }
 
-        static void Mouse(Control control, string handler, int x, int y)
-        {
-            control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, handler == "OnMouseDown" ? 1 : 0, x, y, 0) });
-        }
-
         /// <summary>Presses the pointer standing at value, drags it to target and lets go, as a user's drag does.</summary>
         static void Drag(AxCWSlide slide, double value, double target)
         {
             int x = slide.Width - 6;
-            Mouse(slide, "OnMouseDown", x, PointerY(slide, value));
-            Mouse(slide, "OnMouseMove", x, PointerY(slide, target));
-            Mouse(slide, "OnMouseUp", x, PointerY(slide, target));
+            Ui.Mouse(slide, "Down", x, PointerY(slide, value));
+            Ui.Mouse(slide, "Move", x, PointerY(slide, target));
+            Ui.Mouse(slide, "Up", x, PointerY(slide, target));
         }
 
         static void Click(Control control)

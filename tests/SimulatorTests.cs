@@ -18,22 +18,16 @@ namespace Tests
             return (T)typeof(SimulatorForm).GetField(name, Members).GetValue(app.Field<SimulatorForm>("simForm"));
         }
 
-        static void Mouse(Control control, string handler, int y)
-        {
-            typeof(Control).GetMethod("OnMouse" + handler, Members)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, y, 0) });
-        }
-
         /// <summary>Drags the slide's pointer up from the bottom until it reads the volts.</summary>
         static void Drag(Slide slide, double volts)
         {
             int y = slide.Height;
-            Mouse(slide, "Down", y);
+            Ui.Mouse(slide, "Down", 10, y);
             while (Math.Round(slide.Value, 2) != volts && y > 0)
             {
-                Mouse(slide, "Move", --y);
+                Ui.Mouse(slide, "Move", 10, --y);
             }
-            Mouse(slide, "Up", y);
+            Ui.Mouse(slide, "Up", 10, y);
         }
 
         static ctlSlider.ctlSlider Lambda(App app, int channel)
@@ -55,7 +49,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 Ui.Run(() =>
                 {
                     app.Field<CheckBox>("chkBox_ShowSimulator").Checked = true;
@@ -85,7 +79,7 @@ namespace Tests
             using (var device = new Device())
             using (var app = new App())
             {
-                app.Connect(device);
+                app.Connect(device.Port);
                 Ui.Run(() =>
                 {
                     app.Field<CheckBox>("chkBox_ShowSimulator").Checked = true;
