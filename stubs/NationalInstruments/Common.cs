@@ -48,6 +48,40 @@ namespace NationalInstruments
 
 namespace NationalInstruments.UI
 {
+    using System.Collections.ObjectModel;
+    using System.Windows.Forms;
+
+    /// <summary>The plots, cursors or legend items of a control: an added item is linked to the control, which repaints.</summary>
+    public class ItemCollection<T> : Collection<T>
+    {
+        private readonly Control owner;
+        private readonly Action<T, Control> link;
+
+        internal ItemCollection(Control owner, Action<T, Control> link)
+        {
+            this.owner = owner;
+            this.link = link;
+        }
+
+        public void AddRange(T[] items)
+        {
+            foreach (T item in items)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            if (link != null)
+            {
+                link(item, owner);
+            }
+            base.InsertItem(index, item);
+            owner.Invalidate();
+        }
+    }
+
     public sealed class Range
     {
         public Range(double minimum, double maximum)

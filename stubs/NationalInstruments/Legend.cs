@@ -1,6 +1,5 @@
 // Stand-in for National Instruments Measurement Studio's Legend and LegendItem (no registry serves Measurement Studio); README.md lists it.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,30 +12,6 @@ namespace NationalInstruments.UI
         public string Text { get; set; }
 
         public WaveformPlot Source { get; set; }
-    }
-
-    public class LegendItemCollection : Collection<LegendItem>
-    {
-        private readonly Control owner;
-
-        internal LegendItemCollection(Control owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(LegendItem[] items)
-        {
-            foreach (LegendItem item in items)
-            {
-                Add(item);
-            }
-        }
-
-        protected override void InsertItem(int index, LegendItem item)
-        {
-            base.InsertItem(index, item);
-            owner.Invalidate();
-        }
     }
 }
 
@@ -57,11 +32,11 @@ namespace NationalInstruments.UI.WindowsForms
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-            Items = new LegendItemCollection(this);
+            Items = new ItemCollection<LegendItem>(this, null);
             Size = new Size(120, 100);
         }
 
-        public LegendItemCollection Items { get; private set; }
+        public ItemCollection<LegendItem> Items { get; private set; }
 
         public LegendItemLayoutMode ItemLayoutMode { get; set; }
 

@@ -1,7 +1,6 @@
 // Stand-in for National Instruments Measurement Studio's WaveformGraph, WaveformPlot and XYCursor (no registry serves Measurement Studio); README.md lists it.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -120,56 +119,6 @@ namespace NationalInstruments.UI
             }
         }
     }
-
-    public class WaveformPlotCollection : Collection<WaveformPlot>
-    {
-        private readonly Control owner;
-
-        internal WaveformPlotCollection(Control owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(WaveformPlot[] plots)
-        {
-            foreach (WaveformPlot plot in plots)
-            {
-                Add(plot);
-            }
-        }
-
-        protected override void InsertItem(int index, WaveformPlot item)
-        {
-            item.Owner = owner;
-            base.InsertItem(index, item);
-            owner.Invalidate();
-        }
-    }
-
-    public class XYCursorCollection : Collection<XYCursor>
-    {
-        private readonly Control owner;
-
-        internal XYCursorCollection(Control owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(XYCursor[] cursors)
-        {
-            foreach (XYCursor cursor in cursors)
-            {
-                Add(cursor);
-            }
-        }
-
-        protected override void InsertItem(int index, XYCursor item)
-        {
-            item.Owner = owner;
-            base.InsertItem(index, item);
-            owner.Invalidate();
-        }
-    }
 }
 
 namespace NationalInstruments.UI.WindowsForms
@@ -192,8 +141,8 @@ namespace NationalInstruments.UI.WindowsForms
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-            Plots = new WaveformPlotCollection(this);
-            Cursors = new XYCursorCollection(this);
+            Plots = new ItemCollection<WaveformPlot>(this, (plot, owner) => plot.Owner = owner);
+            Cursors = new ItemCollection<XYCursor>(this, (cursor, owner) => cursor.Owner = owner);
             Size = new Size(300, 200);
         }
 
@@ -201,9 +150,9 @@ namespace NationalInstruments.UI.WindowsForms
 
         public event EventHandler AfterMoveCursor;
 
-        public WaveformPlotCollection Plots { get; private set; }
+        public ItemCollection<WaveformPlot> Plots { get; private set; }
 
-        public XYCursorCollection Cursors { get; private set; }
+        public ItemCollection<XYCursor> Cursors { get; private set; }
 
         public Range YRange
         {
