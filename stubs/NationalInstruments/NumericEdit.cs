@@ -1,6 +1,5 @@
 // Stand-in for National Instruments Measurement Studio's NumericEdit (no registry serves Measurement Studio); README.md lists it.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -12,21 +11,15 @@ namespace NationalInstruments.UI.WindowsForms
     /// leaving the box, the Up/Down keys and the buttons all set Value; AfterChangeValue follows
     /// every change of Value. With a Source slide it shows that slide's value and sets it.
     /// </summary>
-    public class NumericEdit : Control, ISupportInitialize
+    public class NumericEdit : NumericControl
     {
         private const int ButtonWidth = 14;
 
         private readonly TextBox textBox = new TextBox();
-        private double value;
-        private Range range = new Range(0, 10);
-        private NumericOutOfRangeMode outOfRangeMode;
-        private NumericCoercionMode coercionMode;
-        private double coercionInterval = 1;
         private NumericFormatMode formatMode = NumericFormatMode.Generic;
         private LeftRightAlignment upDownAlign = LeftRightAlignment.Right;
         private Slide source;
         private string shownText;
-        private bool initializing;
 
         public NumericEdit()
         {
@@ -38,38 +31,6 @@ namespace NationalInstruments.UI.WindowsForms
             Controls.Add(textBox);
             Size = new Size(80, 20);
             ShowValue();
-        }
-
-        public event AfterChangeNumericValueEventHandler AfterChangeValue;
-
-        public double Value
-        {
-            get { return value; }
-            set { SetValue(value); }
-        }
-
-        public Range Range
-        {
-            get { return range; }
-            set { range = value; SetValue(this.value); }
-        }
-
-        public NumericOutOfRangeMode OutOfRangeMode
-        {
-            get { return outOfRangeMode; }
-            set { outOfRangeMode = value; SetValue(this.value); }
-        }
-
-        public NumericCoercionMode CoercionMode
-        {
-            get { return coercionMode; }
-            set { coercionMode = value; SetValue(this.value); }
-        }
-
-        public double CoercionInterval
-        {
-            get { return coercionInterval; }
-            set { coercionInterval = value; SetValue(this.value); }
         }
 
         public NumericFormatMode FormatMode
@@ -115,48 +76,22 @@ namespace NationalInstruments.UI.WindowsForms
             set { upDownAlign = value; PerformLayout(); Invalidate(); }
         }
 
-        /// <summary>Until EndInit values are kept as given, without coercion or events.</summary>
-        public void BeginInit()
+        protected override double StartValue
         {
-            initializing = true;
+            get { return source != null ? source.Value : Value; }
         }
 
-        public void EndInit()
+        protected override void OnValueChanged()
         {
-            initializing = false;
-            double start = source != null ? source.Value : value;
-            value = NumericCoercion.Coerce(start, range, outOfRangeMode, coercionMode, coercionInterval);
-            ShowValue();
-        }
-
-        private void SetValue(double newValue)
-        {
-            if (initializing)
-            {
-                value = newValue;
-                ShowValue();
-                return;
-            }
-            newValue = NumericCoercion.Coerce(newValue, range, outOfRangeMode, coercionMode, coercionInterval);
-            if (newValue == value)
-            {
-                return;
-            }
-            value = newValue;
-            ShowValue();
             if (source != null)
             {
-                source.Value = newValue;
-            }
-            if (AfterChangeValue != null)
-            {
-                AfterChangeValue(this, new AfterChangeNumericValueEventArgs());
+                source.Value = Value;
             }
         }
 
-        private void ShowValue()
+        protected override void ShowValue()
         {
-            shownText = formatMode.FormatDouble(value);
+            shownText = formatMode.FormatDouble(Value);
             textBox.Text = shownText;
         }
 
@@ -179,7 +114,7 @@ namespace NationalInstruments.UI.WindowsForms
         private void Step(int direction)
         {
             Commit();
-            SetValue(value + direction * coercionInterval);
+            SetValue(Value + direction * CoercionInterval);
         }
 
         private void TextBox_KeyDown(object sender, KeyEventArgs e)

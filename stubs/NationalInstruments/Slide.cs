@@ -1,6 +1,5 @@
 // Stand-in for National Instruments Measurement Studio's Slide (no registry serves Measurement Studio); README.md lists it.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,22 +9,16 @@ namespace NationalInstruments.UI.WindowsForms
     /// A vertical slide: a track with a pointer the user drags with the mouse, and a scale on the
     /// left or right. AfterChangeValue follows every change of Value.
     /// </summary>
-    public class Slide : Control, ISupportInitialize
+    public class Slide : NumericControl
     {
         private const int TrackWidth = 8;
         private const int Ticks = 5;
 
         private readonly ToolTip toolTip = new ToolTip();
-        private double value;
-        private Range range = new Range(0, 10);
-        private NumericOutOfRangeMode outOfRangeMode;
-        private NumericCoercionMode coercionMode;
-        private double coercionInterval = 1;
         private Color pointerColor = Color.RoyalBlue;
         private Color scaleBaseLineColor = Color.Black;
         private NumericScalePosition scalePosition;
         private NumericFormatMode editRangeNumericFormatMode = NumericFormatMode.Generic;
-        private bool initializing;
         private bool dragging;
 
         public Slide()
@@ -33,38 +26,6 @@ namespace NationalInstruments.UI.WindowsForms
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             Size = new Size(70, 200);
-        }
-
-        public event AfterChangeNumericValueEventHandler AfterChangeValue;
-
-        public double Value
-        {
-            get { return value; }
-            set { SetValue(value); }
-        }
-
-        public Range Range
-        {
-            get { return range; }
-            set { range = value; SetValue(this.value); Invalidate(); }
-        }
-
-        public NumericOutOfRangeMode OutOfRangeMode
-        {
-            get { return outOfRangeMode; }
-            set { outOfRangeMode = value; SetValue(this.value); }
-        }
-
-        public NumericCoercionMode CoercionMode
-        {
-            get { return coercionMode; }
-            set { coercionMode = value; SetValue(this.value); }
-        }
-
-        public double CoercionInterval
-        {
-            get { return coercionInterval; }
-            set { coercionInterval = value; SetValue(this.value); }
         }
 
         public Color PointerColor
@@ -97,39 +58,6 @@ namespace NationalInstruments.UI.WindowsForms
         /// <summary>Formats the value shown in a tool tip while the pointer is dragged.</summary>
         public FormatString ToolTipFormat { get; set; }
 
-        /// <summary>Until EndInit values are kept as given, without coercion or events.</summary>
-        public void BeginInit()
-        {
-            initializing = true;
-        }
-
-        public void EndInit()
-        {
-            initializing = false;
-            value = NumericCoercion.Coerce(value, range, outOfRangeMode, coercionMode, coercionInterval);
-            Invalidate();
-        }
-
-        private void SetValue(double newValue)
-        {
-            if (initializing)
-            {
-                value = newValue;
-                return;
-            }
-            newValue = NumericCoercion.Coerce(newValue, range, outOfRangeMode, coercionMode, coercionInterval);
-            if (newValue == value)
-            {
-                return;
-            }
-            value = newValue;
-            Invalidate();
-            if (AfterChangeValue != null)
-            {
-                AfterChangeValue(this, new AfterChangeNumericValueEventArgs());
-            }
-        }
-
         private int Top0
         {
             get { return FontHeight / 2 + 6; }
@@ -147,14 +75,14 @@ namespace NationalInstruments.UI.WindowsForms
 
         private int ValueToY(double v)
         {
-            double f = Math.Max(0, Math.Min(1, range.Fraction(v)));
+            double f = Math.Max(0, Math.Min(1, Range.Fraction(v)));
             return (int)Math.Round(Bottom0 - f * (Bottom0 - Top0));
         }
 
         private double YToValue(int y)
         {
             double f = (double)(Bottom0 - y) / (Bottom0 - Top0);
-            return range.Minimum + f * (range.Maximum - range.Minimum);
+            return Range.Minimum + f * (Range.Maximum - Range.Minimum);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -172,7 +100,7 @@ namespace NationalInstruments.UI.WindowsForms
                 g.DrawLine(basePen, baseX, Top0, baseX, Bottom0);
                 for (int i = 0; i <= Ticks; i++)
                 {
-                    double v = range.Minimum + i * (range.Maximum - range.Minimum) / Ticks;
+                    double v = Range.Minimum + i * (Range.Maximum - Range.Minimum) / Ticks;
                     int y = ValueToY(v);
                     int tickEnd = left ? baseX - 5 : baseX + 5;
                     g.DrawLine(basePen, baseX, y, tickEnd, y);
@@ -186,7 +114,7 @@ namespace NationalInstruments.UI.WindowsForms
             // Track and the pointer on it.
             Rectangle track = new Rectangle(trackX, Top0 - 2, TrackWidth, Bottom0 - Top0 + 4);
             ControlPaint.DrawBorder3D(g, track, Border3DStyle.Sunken);
-            int py = ValueToY(value);
+            int py = ValueToY(Value);
             Rectangle pointer = new Rectangle(trackX - 5, py - 5, TrackWidth + 10, 10);
             using (Brush pointerBrush = new SolidBrush(pointerColor))
             {
@@ -229,11 +157,11 @@ namespace NationalInstruments.UI.WindowsForms
 
         private void Drag(MouseEventArgs e)
         {
-            double v = Math.Max(range.Minimum, Math.Min(range.Maximum, YToValue(e.Y)));
+            double v = Math.Max(Range.Minimum, Math.Min(Range.Maximum, YToValue(e.Y)));
             SetValue(v);
             if (ToolTipFormat != null)
             {
-                toolTip.Show(ToolTipFormat.Format(value), this, e.X + 12, ValueToY(value) - 8);
+                toolTip.Show(ToolTipFormat.Format(Value), this, e.X + 12, ValueToY(Value) - 8);
             }
         }
 
