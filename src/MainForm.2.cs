@@ -144,8 +144,11 @@ namespace Lambda_Simulator
             {
                 MessageBox.Show(w.ToString());
                 MessageBox.Show("Error while receiving data");
-                serialPort1.DiscardInBuffer();
-                serialPort1.DiscardOutBuffer();
+                if (serialPort1.IsOpen)
+                {
+                    serialPort1.DiscardInBuffer();
+                    serialPort1.DiscardOutBuffer();
+                }
                 timer1.Start();
             }
         }

@@ -250,9 +250,7 @@ namespace Lambda_Simulator
                 dlg.AddExtension = true;
                 dlg.DefaultExt = "xml";
                 dlg.FileName = CarBrand_EERecordings.Text + "-" + CarType_EERecordings.Text;
-                dlg.ShowDialog();
-
-                if (dlg.FileName.Length == 0)
+                if (dlg.ShowDialog() != DialogResult.OK || dlg.FileName.Length == 0)
                     return 0;
 
                 // Rejected only when both fields are empty; one filled field is enough.

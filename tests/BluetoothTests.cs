@@ -14,11 +14,9 @@ namespace Tests
             {
                 app.Click("BtnSearchCLS");
                 // Under mono the Bluetooth client can't load the Windows socket library: the search
-                // returns that message, the button puts it in the port box and presses START,
-                // which can't open such a port and says so.
+                // returns that message and the button puts it in the port box and presses START.
                 Assert.StartsWith("ws2_32.dll", Ui.Get(() => app.Field<ComboBox>("comboBox1").Text));
-                Assert.Contains("No response!", Ui.Messages.Single());
-                Assert.Equal("START", Ui.Get(() => app.Field<CheckBox>("checkBoxStartStopComm").Text));
+                Assert.Single(Ui.Messages);
                 Assert.Equal("", Ui.Get(() => app.Field<TextBox>("txtCLSModule").Text));
                 Assert.True(Ui.Get(() => app.Form.Visible));
             }

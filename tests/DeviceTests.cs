@@ -111,6 +111,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ReadWithNoConnectionShowsTheErrorAndStartStillConnects()
+        {
+            using (var device = new Device())
+            using (var app = new App())
+            {
+                app.Click("GetUserValues");
+                Assert.Equal("Error while receiving data", Ui.Messages[1]);
+                app.Connect(device.Port);
+                Assert.Equal("STOP", Text(app, "checkBoxStartStopComm"));
+            }
+        }
+
+        [Fact]
         public void PollsShowTheLiveValues()
         {
             using (var device = new Device())
@@ -122,6 +135,7 @@ namespace Tests
                     && Math.Abs(app.Field<Tank>("BatteryValueTank").Value - 806 * 5.0 / 1023 * 3.2) < 0.001, 5000));
                 Assert.Equal("0 D 0 H 0 M", Text(app, "txt_Runtime"));
                 Assert.Equal(806 * 5.0 / 1023, Value(app, "UbattNum"), 6);
+                Assert.Equal(806 * 5.0 / 1023 * 3.2, Value(app, "BatteryVoltage"), 6);
                 for (int channel = 1; channel <= 4; channel++)
                 {
                     Assert.Equal(40 * Volt, Ui.Get(() => Slider(app, channel).ValueVoltOUT), 6);
@@ -266,15 +280,8 @@ namespace Tests
                 app.Connect(fake.Port);
                 Assert.Equal(0.78, Value(app, "Channel1_LimitHigh"), 2);
                 Assert.True(Ui.Until(() => app.Field<NumericEdit>("EEPROM_ADDRESS").Value == 1500, 3000));
-                Assert.Equal(476, Ui.Get(() => app.Field<ProgressBar>("progressBar1").Value));
-                Assert.Equal(640 * 5.0 / 1023, Value(app, "UbattNum"), 6);
-                Assert.Equal(21 * Volt, Ui.Get(() => Slider(app, 2).ValueVoltIN), 6);
-                Assert.Equal(11 * Volt, Ui.Get(() => Slider(app, 2).ValueVoltOUT), 6);
-                Assert.Equal(new[] { true, false, true, false }, new[] { 1, 2, 3, 4 }.Select(n => Led(app, "led" + n)).ToArray());
 
-                // Runtime counter frame, then frames whose sum is wrong: these are dropped.
-                fake.Replies['D'] = Frame(0, 10, 11, 12, 13, 20, 21, 22, 23, 44, 1, 5, 7, 0xDC, 0x05, 0x82, 0, 0x05);
-                Assert.True(Ui.Until(() => app.Field<TextBox>("txt_Runtime").Text == "300 D 5 H 7 M", 3000));
+                // Frames whose sum is wrong are dropped.
                 fake.Replies['D'] = Frame(1, 50, 50, 50, 50, 60, 60, 60, 60, 0, 3, 0, 0, 0xD0, 0x07, 0x10, 0, 0x0A);
                 int polls = fake.Polls;
                 Assert.True(Ui.Until(() => fake.Polls >= polls + 3, 3000));

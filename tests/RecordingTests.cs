@@ -159,6 +159,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CancelInTheSaveDialogWritesNoFile()
+        {
+            using (var device = new Device())
+            using (var app = new App())
+            {
+                app.Connect(device.Port);
+                RecordingsTab(app);
+                File.Delete("Saab-900");
+                Download(app, "Saab", "900", "");
+                Assert.Empty(Ui.FileAnswers);
+                Assert.False(File.Exists("Saab-900"));
+                Assert.Empty(Ui.Messages);
+            }
+        }
+
+        [Fact]
         public void DownloadWithAWrongSumSaysSoAndSavesNothing()
         {
             using (var device = new FakeDevice())

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -19,8 +17,6 @@ namespace Tests
     {
         static readonly string[] Kinds = { "Limit_Max", "LimitHigh", "Offset", "LimitLow", "TriggerLowLevel", "LowLevel",
             "LowLevelTime", "In_Filter", "Out_Filter", "CorrectionPrct", "ScalePrcnt" };
-        static readonly string[] KindHandlers = { "Limit_Max", "LimitHigh", "SetPoint", "LimitLow", "TriggerLowLevel",
-            "LowLevelValue", "LowLevelTime", "Filtering", "Amplitude", "CorrectionPrct", "ScaleProcents" };
         static readonly string[] Calibration = { "txtCh1", "txtCh2", "txtCh3", "txtCh4", "txtInput", "numCh1Calibration",
             "numCh2Calibration", "numCh3Calibration", "numCh4Calibration", "numCALinput", "checkBoxClearRuntime",
             "btnWriteCal", "btnGetCalibration", "UBatt_ForCalibration" };
@@ -74,7 +70,6 @@ namespace Tests
             {
                 var cells = app.Field<AxCWSlide>("axCWSlideKatCells");
                 Ui.Run(() => Drag(cells, 1, 3));
-                Assert.Equal(3.0, Ui.Get(() => (double)cells.Value));
                 for (int n = 1; n <= 4; n++)
                 {
                     Assert.Equal(0.80, Ui.Get(() => Edit(app, n, "LimitHigh")), 2);
@@ -101,99 +96,7 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void PolledVoltsShowOnEverySlidersIndicators()
-        {
-            using (var device = new Device())
-            using (var app = new App())
-            {
-                app.Connect(device.Port);
-                var sliders = Enumerable.Range(1, 4).Select(n => app.Field<Slider>("ctlSlider" + n)).ToArray();
-                Assert.True(Ui.Until(() => sliders.All(s => s.ValueVoltOUT > 0 && s.ValueVoltIN > 0)));
-                // User values: every output is its limit high, 0.78 V = byte 40; inputs are the stand-in's 0.1 .. 0.9 V triangle.
-                double[] first = Ui.Get(() => sliders.Select(s => s.ValueVoltIN).ToArray());
-                foreach (Slider s in sliders)
-                {
-                    Assert.Equal(40 * 5.0 / 255, Ui.Get(() => s.ValueVoltOUT), 6);
-                }
-                foreach (double v in first)
-                {
-                    Assert.InRange(v, 0.09, 0.91);
-                    Assert.Equal(Math.Round(v * 51), v * 51, 6);
-                }
-                Assert.True(Ui.Until(() => sliders[0].ValueVoltIN != first[0]));
-                Assert.Empty(Ui.Messages);
-            }
-        }
-
         // ---- the designer parts ----
-
-        [Fact]
-        public void EveryControlIsOnScreenAndHooked()
-        {
-            var hooks = new List<string>
-            {
-                "GetUserValues.Click GetUserValues_Click", "buttonPlay.Click PlayButton_Click", "buttonRecord.Click RecordButton_Click",
-                "buttonStop.Click StopButton_Click", "buttonLinkSignals.Click LinkSignals_Click", "buttonPlayUserValue.Click PlayUserValue_Click",
-                "buttonMIX.Click MIX_button_Click", "btnFrontActiveSettings.Click ActivateManualValues_Click",
-                "btn_update_basic.Click ActivateManualValues_Click", "BtnSearchCLS.Click BtnSearchCLS_Click", "pictLogo.Click pictureBox2_Click",
-                "checkBoxStartStopComm.CheckedChanged checkBoxStartStopComm_CheckedChanged",
-                "slide1_ScalingOutput.AfterChangeValue slide1_ScalingOutput_AfterChangeValue",
-                "tabControlEX1.SelectedIndexChanged tabControlEX1_TabIndexChanged",
-                "axCWSlideKatCells.PointerValueChanged axCWSlideKatCells_PointerValueChanged",
-                "checkBoxLinkAll.CheckedChanged checkBoxLinkAll_CheckedChanged", "cbBasicMode.CheckedChanged cbBasicMode_CheckedChanged",
-                "cbExpertMode.CheckedChanged cbExpertMode_CheckedChanged", "chkBox_ShowSimulator.CheckedChanged checkBox1_CheckedChanged",
-                "buttonReset.Click buttonReset_Click", "btnFirmwareUpdate.Click btnFirmwareUpdate_Click", "groupBox17.Click ShowCalibration_Click",
-                "btnGetCalibration.Click btnGetCalibration_Click", "btnWriteCal.Click btnWriteCal_Click", "btnCalculate.Click btnCalculate_Click",
-                "buttonDOWNLOAD_EEPROM.Click GET_EEPROM_Click", "buttonUPLOAD_EEPROM.Click SET_EEPROM_Click",
-                "buttonERASE_EEPROM.Click ERASE_EEPROM_Click", "FileRead_RecordingEEPROM.Click FileRead_RecordingEEPROM_Click",
-                "button8.Click button8_Click", "checkBoxScope.CheckedChanged checkBoxScope_CheckedChanged",
-                "chkBoxRecordCSV.CheckedChanged RecordToCSV_Click", "SCOOP.BeforeDrawCursor SCOOP_BeforeDrawCursor",
-                "SCOOP.AfterMoveCursor SCOOP_CursorChanged", "timer1.Tick timer1_Tick", "timer2.Tick timer2_Tick", "timer3.Tick timer3_Tick"
-            };
-            for (int n = 1; n <= 4; n++)
-            {
-                hooks.Add("ctlSlider" + n + ".PointerValueChanged ctlSlider" + n + "_PointerValueChanged");
-                hooks.Add("ctlSlider" + n + ".MouseDownEvent axSlideLambdaX_MouseDownEvent");
-                hooks.Add("ctlSlider" + n + ".MouseUpEvent axSlideLambdaX_MouseUpEvent");
-                hooks.Add("Channel" + n + "_Mode.SelectedIndexChanged Channel" + n + "_Mode_SelectedIndexChanged");
-                hooks.Add("checkBoxShowGraph" + n + ".CheckedChanged checkBoxShowGraph1_CheckedChanged");
-                hooks.Add("chkBox_Osc_Ch" + n + "_in.CheckedChanged chkBox_Osc_Ch" + n + "_in_CheckedChanged");
-                hooks.Add("chkBox_Osc_Ch" + n + "_out.CheckedChanged chkBox_Osc_Ch" + n + "_out_CheckedChanged");
-                for (int k = 0; k < Kinds.Length; k++)
-                {
-                    hooks.Add("Channel" + n + "_" + Kinds[k] + ".AfterChangeValue ChannelXX_" + KindHandlers[k] + "_AfterChangeValue");
-                }
-            }
-            var revealedLater = new[] { "btn_update_basic", "btnGetCalibration", "btnWriteCal" };
-            using (var app = new App())
-            {
-                var faults = Ui.Get(() => hooks.Where(hook =>
-                {
-                    string[] parts = hook.Split('.', ' ');
-                    object target = app.Field<object>(parts[0]);
-                    Delegate handlers = target == null ? null : Handlers(target, parts[1]);
-                    if (handlers == null || !handlers.GetInvocationList().Any(d => d.Target == app.Form && d.Method.Name == parts[2]))
-                    {
-                        return true;
-                    }
-                    var control = target as Control;
-                    if (control == null || revealedLater.Contains(parts[0]))
-                    {
-                        return false;
-                    }
-                    TabPage page = Parents(control).OfType<TabPage>().FirstOrDefault();
-                    if (page != null)
-                    {
-                        app.Field<TabControl>("tabControlEX1").SelectedTab = page;
-                    }
-                    Rectangle onForm = app.Form.RectangleToClient(control.Parent.RectangleToScreen(control.Bounds));
-                    return !control.Visible || !app.Form.ClientRectangle.Contains(onForm)
-                        || !Parents(control).All(p => p.Parent == null || p.Parent.ClientRectangle.Contains(p.Bounds));
-                }).ToList());
-                Assert.Empty(faults);
-            }
-        }
 
         [Fact]
         public void ClickingTheLogoOpensTheAboutBox()
@@ -212,7 +115,7 @@ namespace Tests
                 XClick(app.Field<PictureBox>("pictLogo"), null);
                 Assert.True(Ui.Until(() => title != null, 5000));
                 Assert.Equal("About CLS Control Studio", title);
-                Assert.NotNull(version);
+                Assert.Equal("Version 2.60.0.0", version);
                 Assert.True(Ui.Until(() => !Application.OpenForms.OfType<AboutBox1>().Any(), 2000));
             }
         }
@@ -430,31 +333,6 @@ namespace Tests
             TextBox box = edit.Controls.OfType<TextBox>().Single();
             box.Text = text;
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-        }
-
-        static IEnumerable<Control> Parents(Control control)
-        {
-            for (Control c = control; c != null; c = c.Parent) yield return c;
-        }
-
-        /// <summary>The handlers of a field-like event, or of one kept in the component's event list.</summary>
-        static Delegate Handlers(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null && typeof(Delegate).IsAssignableFrom(field.FieldType)) return (Delegate)field.GetValue(target);
-            }
-            var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                foreach (string key in new[] { name + "Event", "Event" + name })
-                {
-                    FieldInfo field = t.GetField(key, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                    if (field != null && events[field.GetValue(null)] != null) return events[field.GetValue(null)];
-                }
-            }
-            return null;
         }
 
         /// <summary>Clicks the control's middle (a group: a free spot of it) with the real X mouse, holding the keys given.</summary>

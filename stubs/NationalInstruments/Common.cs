@@ -32,16 +32,9 @@ namespace NationalInstruments
 
     public class WaveformTiming
     {
-        private WaveformTiming(TimeSpan interval)
-        {
-            SampleInterval = interval;
-        }
-
-        public TimeSpan SampleInterval { get; private set; }
-
         public static WaveformTiming CreateWithRegularInterval(TimeSpan interval)
         {
-            return new WaveformTiming(interval);
+            return new WaveformTiming();
         }
     }
 }

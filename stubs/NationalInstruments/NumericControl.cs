@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace NationalInstruments.UI.WindowsForms
 {
     /// <summary>
-    /// What NumericEdit and Slide share: a Value kept by the coercion settings, AfterChangeValue
+    /// What NumericEdit, Slide and Tank share: a Value kept by the coercion settings, AfterChangeValue
     /// after every change of Value, and an init block in which values are kept as given.
     /// </summary>
     public abstract class NumericControl : Control, ISupportInitialize

@@ -9,7 +9,7 @@ namespace NationalInstruments.UI.WindowsForms
     /// <summary>
     /// A text box for a number with small up/down buttons. Typing a value and pressing Enter or
     /// leaving the box, the Up/Down keys and the buttons all set Value; AfterChangeValue follows
-    /// every change of Value. With a Source slide it shows that slide's value and sets it.
+    /// every change of Value. With a Source slide or tank it shows its value and sets it.
     /// </summary>
     public class NumericEdit : NumericControl
     {
@@ -18,7 +18,7 @@ namespace NationalInstruments.UI.WindowsForms
         private readonly TextBox textBox = new TextBox();
         private NumericFormatMode formatMode = NumericFormatMode.Generic;
         private LeftRightAlignment upDownAlign = LeftRightAlignment.Right;
-        private Slide source;
+        private NumericControl source;
         private string shownText;
 
         public NumericEdit()
@@ -39,8 +39,8 @@ namespace NationalInstruments.UI.WindowsForms
             set { formatMode = value; ShowValue(); }
         }
 
-        /// <summary>The slide whose value this edit shows and sets.</summary>
-        public Slide Source
+        /// <summary>The slide or tank whose value this edit shows and sets.</summary>
+        public NumericControl Source
         {
             get { return source; }
             set

@@ -1,49 +1,18 @@
 // Stand-in for National Instruments Measurement Studio's Tank (no registry serves Measurement Studio); README.md lists it.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace NationalInstruments.UI.WindowsForms
 {
     /// <summary>A vertical tank filled from the bottom to Value's place within Range.</summary>
-    public class Tank : Control, ISupportInitialize
+    public class Tank : NumericControl
     {
-        private double value;
-        private Range range = new Range(0, 10);
-
         public Tank()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             Size = new Size(40, 120);
-        }
-
-        public double Value
-        {
-            get { return value; }
-            set
-            {
-                if (this.value != value)
-                {
-                    this.value = value;
-                    Invalidate();
-                }
-            }
-        }
-
-        public Range Range
-        {
-            get { return range; }
-            set { range = value; Invalidate(); }
-        }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -54,7 +23,7 @@ namespace NationalInstruments.UI.WindowsForms
             {
                 return;
             }
-            double f = Math.Max(0, Math.Min(1, range.Fraction(value)));
+            double f = Math.Max(0, Math.Min(1, Range.Fraction(Value)));
             int level = (int)Math.Round(f * frame.Height);
             e.Graphics.FillRectangle(Brushes.DeepSkyBlue, frame.X, frame.Bottom - level, frame.Width, level);
             e.Graphics.DrawRectangle(Pens.DimGray, frame);

@@ -11,11 +11,12 @@ using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 namespace Microsoft.VisualBasic.PowerPacks
 {
     /// <summary>
-    /// Shows its shapes over the other controls of its parent. Each straight band of a shape (a
-    /// line, or one side of a rectangle) is a small control of the shape's BorderColor placed in
-    /// front in the parent, so the shapes cover only their own pixels and clicks elsewhere reach
-    /// the controls below (a Region on one big control would not do that under Mono). The
-    /// container itself takes no room. Shape coordinates are relative to the container's Location.
+    /// Shows its shapes behind the other controls of its parent. Each straight band of a shape (a
+    /// line, or one side of a rectangle) is a small control of the shape's BorderColor placed at
+    /// the back of the parent (or of the first page of a tab control it lies on), so the shapes
+    /// cover only their own pixels and clicks elsewhere reach the controls (a Region on one big
+    /// control would not do that under Mono). The container itself takes no room. Shape
+    /// coordinates are relative to the container's Location.
     /// </summary>
     public class ShapeContainer : Control
     {
@@ -59,11 +60,6 @@ namespace Microsoft.VisualBasic.PowerPacks
                     }
                 }
             }
-            while (this.bands.Count > count)
-            {
-                this.bands[count].Dispose();
-                this.bands.RemoveAt(count);
-            }
         }
     }
 
@@ -91,12 +87,6 @@ namespace Microsoft.VisualBasic.PowerPacks
             this.owner.UpdateShapes();
         }
 
-        internal void Detach(Shape shape)
-        {
-            this.items.Remove(shape);
-            this.owner.UpdateShapes();
-        }
-
         public IEnumerator<Shape> GetEnumerator()
         {
             return this.items.GetEnumerator();
@@ -114,28 +104,14 @@ namespace Microsoft.VisualBasic.PowerPacks
         private Color borderColor = SystemColors.WindowText;
         private int borderWidth = 1;
 
-        public string Name { get; set; }
-
-        /// <summary>Setting it moves the shape into that container's Shapes.</summary>
+        /// <summary>Setting it adds the shape to that container's Shapes.</summary>
         public ShapeContainer Parent
         {
             get { return this.parent; }
             set
             {
-                if (value == this.parent)
-                {
-                    return;
-                }
-                ShapeContainer old = this.parent;
                 this.parent = value;
-                if (old != null)
-                {
-                    old.Shapes.Detach(this);
-                }
-                if (value != null)
-                {
-                    value.Shapes.Attach(this);
-                }
+                value.Shapes.Attach(this);
             }
         }
 
@@ -333,11 +309,23 @@ namespace Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6
                     old.Dispose();
                 }
                 bounds.Offset(offset);
+                // Shapes lie behind the controls in front of them; over a tab control, on its
+                // first page (in the page area: Mono lays a page out only when it shows).
+                foreach (Control child in parent.Controls)
+                {
+                    TabControl tabs = child as TabControl;
+                    if (tabs != null && tabs.Bounds.Contains(bounds))
+                    {
+                        bounds.Offset(-tabs.Left - tabs.DisplayRectangle.Left, -tabs.Top - tabs.DisplayRectangle.Top);
+                        parent = tabs.TabPages[0];
+                        break;
+                    }
+                }
                 this.Bounds = bounds;
             }
             this.BackColor = color;
             this.Parent = parent;
-            BringToFront();
+            SendToBack();
         }
     }
 }
