@@ -147,6 +147,7 @@ namespace Lambda_Simulator.Simulator
         // Simulaton channel 2 input enable or disable
         private void cb_CH2in_CheckedChanged(object sender, System.EventArgs e)
         {
+            simChannel2.Enabled = cb_CH2in.Checked;
             this.FormControlChanged = true;
         }
 
@@ -159,6 +160,7 @@ namespace Lambda_Simulator.Simulator
         // Simulaton channel 3 input enable or disable
         private void cb_CH3in_CheckedChanged(object sender, System.EventArgs e)
         {
+            simChannel3.Enabled = cb_CH3in.Checked;
             this.FormControlChanged = true;
         }
 
@@ -171,6 +173,7 @@ namespace Lambda_Simulator.Simulator
         // Simulaton channel 4 input enable or disable
         private void cb_CH4in_CheckedChanged(object sender, System.EventArgs e)
         {
+            simChannel4.Enabled = cb_CH4in.Checked;
             this.FormControlChanged = true;
         }
 
