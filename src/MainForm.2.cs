@@ -261,13 +261,13 @@ namespace Lambda_Simulator
                     serialPort1.Write("E");
                     System.Threading.Thread.Sleep(200);
 
-                   // The loop ends only when exactly 24578 bytes have arrived: one '>' header,
-                   // 24576 data bytes and one CRC byte. Each '#' asks the device for the next
-                   // block. Any overshoot past the buffer makes Read throw into the catch.
+                   // The loop ends when exactly 24578 bytes have arrived: one '>' header, 24576
+                   // data bytes and one CRC byte. Each '#' asks the device for the next block.
+                   // Read waits for at least one byte; if none comes within the ReadTimeout it
+                   // throws into the catch.
                    while (TotalByteRead !=_dataSize+2)
                    {
-                       ChunkByte = serialPort1.BytesToRead;
-                       serialPort1.Read(DataToSend, TotalByteRead, serialPort1.BytesToRead);
+                       ChunkByte = serialPort1.Read(DataToSend, TotalByteRead, _dataSize + 2 - TotalByteRead);
                        TotalByteRead += ChunkByte;
                        serialPort1.Write("#");
                        EEPROM_ADDRESS.Value = (double)TotalByteRead;
@@ -295,6 +295,7 @@ namespace Lambda_Simulator
             {
                 Cursor.Current = Cursors.Default;
                 MessageBox.Show("Error while reading eeprom data");
+                timer1.Start();
             }
 
         }
@@ -324,9 +325,9 @@ namespace Lambda_Simulator
                 {
                     index = 1; // first received value is '>'. Discard it.
                     // Samples arrive as interleaved groups of four bytes, one byte per channel.
-                    // With size 24578 the loop takes 6143 groups from bytes 1 to 24572, so dArray1
+                    // With size 24578 the loop takes 6144 groups from bytes 1 to 24576, so dArray1
                     // to dArray4 and xData must hold at least that many entries.
-                    while (index < (size - 5))
+                    while (index < (size - 4))
                     {       //only blocks of 4 bytes are transmitted
                         // Each raw byte scales linearly to volts: 255 gives 5.0 V and 153 gives
                         // 3.0 V.
@@ -361,7 +362,7 @@ namespace Lambda_Simulator
             try
             {
                 // There is no '>' header here. The CRC covers bytes 0 to size - 2 and decoding
-                // starts at index 0. With size 24577 this still gives 6143 groups.
+                // starts at index 0. With size 24577 this gives 6144 groups.
                 index = 0;
                 while (index != size - 1)
                 {
@@ -371,7 +372,7 @@ namespace Lambda_Simulator
                 if (crc == DataToDecode[size - 1])
                 {
                     index = 0;
-                    while (index < (size - 5))
+                    while (index < (size - 4))
                     {    //only blocks of 4 bytes are transmitted
                         dArray1[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
                         dArray2[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio

@@ -289,7 +289,7 @@ namespace Lambda_Simulator
                         }
                     }
                 }
-                if (slider.Name.CompareTo("axCWSlide_Right") == 0)
+                if (slider.Name.CompareTo("axCWSlide_Right") == 0 && e.pointer == 1)
                 {
                     //right up
                     if (e.pointer == 1)

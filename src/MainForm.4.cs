@@ -80,24 +80,24 @@ namespace Lambda_Simulator
                 {
 
                 data1[dataIndexer] = ctlSlider1.ValueVoltIN;
-                scoopwavePlot1.PlotYAppend(data1);
+                scoopwavePlot1.PlotYAppend(data1[dataIndexer]);
                 data2[dataIndexer] = ctlSlider1.ValueVoltOUT;
-                scoopwavePlot2.PlotYAppend(data2);
+                scoopwavePlot2.PlotYAppend(data2[dataIndexer]);
 
                 data3[dataIndexer] = ctlSlider2.ValueVoltIN;
-                scoopwavePlot3.PlotYAppend(data3);
+                scoopwavePlot3.PlotYAppend(data3[dataIndexer]);
                 data4[dataIndexer] = ctlSlider2.ValueVoltOUT;
-                scoopwavePlot4.PlotYAppend(data4);
+                scoopwavePlot4.PlotYAppend(data4[dataIndexer]);
 
                 data5[dataIndexer] = ctlSlider3.ValueVoltIN;
-                scoopwavePlot5.PlotYAppend(data5);
+                scoopwavePlot5.PlotYAppend(data5[dataIndexer]);
                 data6[dataIndexer] = ctlSlider3.ValueVoltOUT;
-                scoopwavePlot6.PlotYAppend(data6);
+                scoopwavePlot6.PlotYAppend(data6[dataIndexer]);
 
                 data7[dataIndexer] = ctlSlider4.ValueVoltIN;
-                scoopwavePlot7.PlotYAppend(data7);
+                scoopwavePlot7.PlotYAppend(data7[dataIndexer]);
                 data8[dataIndexer] = ctlSlider4.ValueVoltOUT;
-                scoopwavePlot8.PlotYAppend(data8);
+                scoopwavePlot8.PlotYAppend(data8[dataIndexer]);
 
 
                 // dataIndexer runs from 0 to MAXDATA-1 and then wraps to 0. Each slot is
@@ -227,8 +227,9 @@ namespace Lambda_Simulator
             catch (Exception ex)
             {
                 // Any exception, including a serial write failure, is shown to the user instead of
-                // being propagated.
+                // being propagated. Polling goes on.
                 MessageBox.Show(ex.ToString());
+                timer1.Enabled = true;
             }
         }
 

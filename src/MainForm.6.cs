@@ -78,7 +78,7 @@ namespace Lambda_Simulator
                     this.Height = 1;
                 }
 
-                if (value == LineOrientation.Vertical && this._oldOrientation == LineOrientation.Vertical)
+                if (value == LineOrientation.Vertical && this._oldOrientation == LineOrientation.Horizontal)
                 {
                     this.Height = this.Width;
                     this.Width = 1;
@@ -181,7 +181,7 @@ namespace Lambda_Simulator
 		{
             int fileSize = 0;
             OpenFileDialog dlg = new OpenFileDialog();
-            XmlTextReader xmlEEPROMread;
+            XmlTextReader xmlEEPROMread = null;
 			try {
                 
 				
@@ -233,6 +233,7 @@ namespace Lambda_Simulator
 			
 			catch (Exception ex) {
 				MessageBox.Show(ex.ToString());
+				if (xmlEEPROMread != null) xmlEEPROMread.Close();
 			}
             return fileSize;
 		}
@@ -244,7 +245,7 @@ namespace Lambda_Simulator
         public int SaveDataToXMLfile(byte[] BinaryEEPROMData,int size)
         {
             SaveFileDialog dlg = new SaveFileDialog();
-            XmlTextWriter xmlEEPROM;
+            XmlTextWriter xmlEEPROM = null;
             try
             {
                 dlg.AddExtension = true;
@@ -290,6 +291,7 @@ namespace Lambda_Simulator
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                if (xmlEEPROM != null) xmlEEPROM.Close();
                 return -1;
             }
             return 1;

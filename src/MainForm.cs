@@ -19,6 +19,7 @@ namespace Lambda_Simulator
         {
             Graphics graphics = this.CreateGraphics();
             int LogPixelsX = (int)graphics.DpiX;
+            graphics.Dispose();
             const int LOGPIXELSX = 96;
 
             //detect DPI setting not 100%
@@ -115,6 +116,7 @@ namespace Lambda_Simulator
                     splitFirmware[1] = new string(chararrayFirmware);
                     double FirmwareVersion = Double.Parse(splitFirmware[1], System.Globalization.CultureInfo.InvariantCulture);
 
+                    serialPort1.ErrorReceived -= new SerialErrorReceivedEventHandler(ErrorReceived);
                     serialPort1.ErrorReceived += new SerialErrorReceivedEventHandler(ErrorReceived);
 
                     txt_BT_MAC.Text = txtMACBT.Text;  //just for debug
@@ -295,17 +297,9 @@ namespace Lambda_Simulator
                         //Battery Voltage
                         UbattNum.Value = ((((int)DataBufferIN[9]) * 256 + DataBufferIN[8]) * (5.0 / 1023));
 
-                        // Bytes 8 (low) and 9 (high) form a reading at 5/1023 V per count.
-                        // UbattNum above shows that unscaled voltage, and this value is scaled by
-                        // 3.2. Example: high 0x02, low 0x80 gives 640 counts, 3.128 V, 10.01 V.
-                        Ubatt[0] = ((((int)DataBufferIN[9]) * 256 + DataBufferIN[8]) * (5.0 / 1023)) * 3.2;
-                        if (UBatt_ForCalibration.Visible)
-                        {
-                            UBatt_ForCalibration.Value = Ubatt[0];
-                        }
                         // Shifts from the top down so each slot is copied before it is
-                        // overwritten. This runs after Ubatt[0] is stored, so slots 0 and 1 both
-                        // hold the newest reading in the average.
+                        // overwritten. This runs before Ubatt[0] takes the new reading, so the
+                        // average holds each of the last ten readings once.
                         Ubatt[9] = Ubatt[8];
                         Ubatt[8] = Ubatt[7];
                         Ubatt[7] = Ubatt[6];
@@ -315,6 +309,14 @@ namespace Lambda_Simulator
                         Ubatt[3] = Ubatt[2];
                         Ubatt[2] = Ubatt[1];
                         Ubatt[1] = Ubatt[0];
+                        // Bytes 8 (low) and 9 (high) form a reading at 5/1023 V per count.
+                        // UbattNum above shows that unscaled voltage, and this value is scaled by
+                        // 3.2. Example: high 0x02, low 0x80 gives 640 counts, 3.128 V, 10.01 V.
+                        Ubatt[0] = ((((int)DataBufferIN[9]) * 256 + DataBufferIN[8]) * (5.0 / 1023)) * 3.2;
+                        if (UBatt_ForCalibration.Visible)
+                        {
+                            UBatt_ForCalibration.Value = Ubatt[0];
+                        }
                         //Update the battery indicator
                         BatteryValueTank.Value = Ubatt.Average();
                     }
@@ -639,8 +641,7 @@ namespace Lambda_Simulator
                 Thread.Sleep(1000);
 
                 // A 'c' after the 1 s pause confirms the write, and any other byte counts as
-                // failure. A timeout here goes to the catch, which leaves both LEDs off and the
-                // status text unchanged.
+                // failure. A timeout here goes to the catch, which reports the failure the same way.
                 if (serialPort1.ReadByte() == 'c')
                 {
                     txtStatus.Text = "Settings Writing OK";
@@ -665,6 +666,9 @@ namespace Lambda_Simulator
                     serialPort1.DiscardOutBuffer();  // like clearing buffer
                     serialPort1.DiscardInBuffer();
                 }
+                txtStatus.Text = "Settings Writing Failed";
+                FrontLed_settings_FAULT.Value = true;
+                picWaves.Image = Lambda_Simulator.Properties.Resources.Radiowaves_step0;
                 timer1.Start();
             }
         } //end button setup values     

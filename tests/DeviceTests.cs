@@ -130,7 +130,10 @@ namespace Tests
             using (var app = new App())
             {
                 app.Connect(device.Port);
-                // The 10th poll carries the runtime counter; by then nine battery readings fill the average.
+                // the first reading counts once in the average of the last ten
+                Assert.True(Ui.Until(() => app.Field<NumericEdit>("UbattNum").Value > 0));
+                Assert.Equal(806 * 5.0 / 1023 * 3.2 / 10, Ui.Get(() => app.Field<Tank>("BatteryValueTank").Value), 6);
+                // The 10th poll carries the runtime counter; the 11th battery poll fills the average.
                 Assert.True(Ui.Until(() => app.Field<TextBox>("txt_Runtime").Text.Length > 0
                     && Math.Abs(app.Field<Tank>("BatteryValueTank").Value - 806 * 5.0 / 1023 * 3.2) < 0.001, 5000));
                 Assert.Equal("0 D 0 H 0 M", Text(app, "txt_Runtime"));

@@ -152,7 +152,7 @@ namespace Tests
                 double[][] again = Waves(app);
                 for (int c = 0; c < 4; c++)
                 {
-                    Assert.Equal(recorded[c].Take(6143), again[c].Take(6143));
+                    Assert.Equal(recorded[c], again[c]);
                 }
                 Assert.Equal(2, Ui.Messages.Count);
             }
@@ -200,6 +200,12 @@ namespace Tests
                 Assert.False(File.Exists(file));
                 // nothing is decoded: the graph is redrawn with what it had, here a new program's zero lines
                 Assert.All(Waves(app), wave => Assert.All(wave, v => Assert.Equal(0, v)));
+
+                // a download that stops short ends after the read timeout, and polling goes on
+                device.Replies['E'] = recording.Take(100).ToArray();
+                Download(app, "Opel", "Astra", null);
+                Assert.Equal("Error while reading eeprom data", Ui.Messages.Last());
+                Assert.True(Ui.Get(() => app.Field<System.Windows.Forms.Timer>("timer1").Enabled));
             }
         }
 
@@ -215,7 +221,7 @@ namespace Tests
                 for (int c = 0; c < 4; c++)
                 {
                     Assert.Equal(6144, waves[c].Length);
-                    Assert.All(waves[c].Take(6143), v => Assert.Equal(10 * (c + 1) * 5.0 / 255, v, 9));
+                    Assert.All(waves[c], v => Assert.Equal(10 * (c + 1) * 5.0 / 255, v, 9));
                 }
                 Assert.Empty(Ui.Messages);
             }
@@ -255,7 +261,7 @@ namespace Tests
                 Assert.Contains("'X'", device.Log);
                 Assert.True(Ui.Get(() => app.Field<System.Windows.Forms.Timer>("timer1").Enabled));
                 Download(app, "Opel", "Astra", "");
-                Assert.All(Waves(app), wave => Assert.All(wave.Take(6143), v => Assert.Equal(Erased, v, 9)));
+                Assert.All(Waves(app), wave => Assert.All(wave, v => Assert.Equal(Erased, v, 9)));
                 Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Erase recorded data from CLS device?")));
                 Assert.Equal(2, Ui.Messages.Count);
             }

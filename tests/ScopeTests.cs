@@ -36,6 +36,8 @@ namespace Tests
             using (var app = ConnectedOnScopeTab(device))
             {
                 Assert.True(Ui.Until(() => app.Field<int>("dataIndexer") >= 10));
+                // each tick appends one sample to each plot
+                Assert.True(Ui.Get(() => Enumerable.Range(1, 8).All(p => RecordingTests.Points(app.Field<WaveformPlot>("scoopwavePlot" + p)).Length == app.Field<int>("dataIndexer"))));
                 for (int channel = 0; channel < 4; channel++)
                 {
                     // inputs: the stand-in's triangle between 0.1 and 0.9 V; outputs: limit high, 0.78 V

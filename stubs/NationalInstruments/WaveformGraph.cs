@@ -61,6 +61,11 @@ namespace NationalInstruments.UI
             Redraw();
         }
 
+        public void PlotYAppend(double yValue)
+        {
+            PlotYAppend(new[] { yValue });
+        }
+
         public void ClearData()
         {
             data.Clear();
