@@ -292,10 +292,7 @@ namespace Lambda_Simulator
                 if (slider.Name.CompareTo("axCWSlide_Right") == 0 && e.pointer == 1)
                 {
                     //right up
-                    if (e.pointer == 1)
-                    {
-                        Channel1_Limit_Max.Value = (double)e.value;
-                    }
+                    Channel1_Limit_Max.Value = (double)e.value;
                     //uptade all channels
                     if (checkBoxLinkAll.Checked) SetAllSlidersItemToValue(ctlSlider1, SliderItem.MAX_VOLT_OUT, Channel1_Limit_Max.Value);
                     else
