@@ -8,5 +8,7 @@ mkdir -p stubs/bin
 gcc -shared -fPIC -o stubs/bin/ptyshim.so stubs/ptyshim.c -ldl
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" \
+# A home of their own, so that a file dialog's remembered folder from an earlier run can't stall them.
+home=$(mktemp -d)
+xvfb-run -a -s "-screen 0 1280x1024x24" env HOME="$home" LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" \
     mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@"
