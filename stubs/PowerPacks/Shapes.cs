@@ -273,7 +273,7 @@ namespace Microsoft.VisualBasic.PowerPacks
     }
 }
 
-// MainForm.5.cs imports this namespace; it holds the stand-in's drawing band.
+// MainForm.Designer.Layout.cs imports this namespace; it holds the stand-in's drawing band.
 namespace Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6
 {
     using System;
