@@ -66,11 +66,11 @@ namespace Lambda_Simulator
                     Channel1_LimitLow.Value = Dataread[5] * toVoltsRatio;
                     Channel1_TriggerLowLevel.Value = Dataread[6] * toVoltsRatio;
                     Channel1_LowLevel.Value = Dataread[7] * toVoltsRatio;
-                    Channel1_LowLevelTime.Value = (double)Dataread[8];
-                    Channel1_In_Filter.Value = (double)Dataread[9];
-                    Channel1_Out_Filter.Value = (double)Dataread[10];
-                    Channel1_CorrectionPrct.Value = (double)Dataread[11];
-                    Channel1_ScalePrcnt.Value = (double)Dataread[12];
+                    Channel1_LowLevelTime.Value = Dataread[8];
+                    Channel1_In_Filter.Value = Dataread[9];
+                    Channel1_Out_Filter.Value = Dataread[10];
+                    Channel1_CorrectionPrct.Value = Dataread[11];
+                    Channel1_ScalePrcnt.Value = Dataread[12];
                     // Sliders and cursors copy the control values just set, so they must come
                     // after them. Only channel 1 drives the graph cursors and the scaling slider.
                     ctlSlider1.ValueLimitHigh = Channel1_LimitHigh.Value;
@@ -89,11 +89,11 @@ namespace Lambda_Simulator
                     Channel2_LimitLow.Value = Dataread[size + 5] * toVoltsRatio;
                     Channel2_TriggerLowLevel.Value = Dataread[size + 6] * toVoltsRatio;
                     Channel2_LowLevel.Value = Dataread[size + 7] * toVoltsRatio;
-                    Channel2_LowLevelTime.Value = (double)Dataread[size + 8];
-                    Channel2_In_Filter.Value = (double)Dataread[size + 9];
-                    Channel2_Out_Filter.Value = (double)Dataread[size + 10];
-                    Channel2_CorrectionPrct.Value = (double)Dataread[size + 11];
-                    Channel2_ScalePrcnt.Value = (double)Dataread[size + 12];
+                    Channel2_LowLevelTime.Value = Dataread[size + 8];
+                    Channel2_In_Filter.Value = Dataread[size + 9];
+                    Channel2_Out_Filter.Value = Dataread[size + 10];
+                    Channel2_CorrectionPrct.Value = Dataread[size + 11];
+                    Channel2_ScalePrcnt.Value = Dataread[size + 12];
                     ctlSlider2.ValueLimitHigh = Channel2_LimitHigh.Value;
                     ctlSlider2.ValueMaxVoltOUT = Channel2_Limit_Max.Value;
                     ctlSlider2.ValueOffset = Channel2_Offset.Value;
@@ -106,11 +106,11 @@ namespace Lambda_Simulator
                     Channel3_LimitLow.Value = Dataread[size + 5] * toVoltsRatio;
                     Channel3_TriggerLowLevel.Value = Dataread[size + 6] * toVoltsRatio;
                     Channel3_LowLevel.Value = Dataread[size + 7] * toVoltsRatio;
-                    Channel3_LowLevelTime.Value = (double)Dataread[size + 8];
-                    Channel3_In_Filter.Value = (double)Dataread[size + 9];
-                    Channel3_Out_Filter.Value = (double)Dataread[size + 10];
-                    Channel3_CorrectionPrct.Value = (double)Dataread[size + 11];
-                    Channel3_ScalePrcnt.Value = (double)Dataread[size + 12];
+                    Channel3_LowLevelTime.Value = Dataread[size + 8];
+                    Channel3_In_Filter.Value = Dataread[size + 9];
+                    Channel3_Out_Filter.Value = Dataread[size + 10];
+                    Channel3_CorrectionPrct.Value = Dataread[size + 11];
+                    Channel3_ScalePrcnt.Value = Dataread[size + 12];
                     ctlSlider3.ValueLimitHigh = Channel3_LimitHigh.Value;
                     ctlSlider3.ValueMaxVoltOUT = Channel3_Limit_Max.Value;
                     ctlSlider3.ValueOffset = Channel3_Offset.Value;
@@ -123,11 +123,11 @@ namespace Lambda_Simulator
                     Channel4_LimitLow.Value = Dataread[size + 5] * toVoltsRatio;
                     Channel4_TriggerLowLevel.Value = Dataread[size + 6] * toVoltsRatio;
                     Channel4_LowLevel.Value = Dataread[size + 7] * toVoltsRatio;
-                    Channel4_LowLevelTime.Value = (double)Dataread[size + 8];
-                    Channel4_In_Filter.Value = (double)Dataread[size + 9];
-                    Channel4_Out_Filter.Value = (double)Dataread[size + 10];
-                    Channel4_CorrectionPrct.Value = (double)Dataread[size + 11];
-                    Channel4_ScalePrcnt.Value = (double)Dataread[size + 12];
+                    Channel4_LowLevelTime.Value = Dataread[size + 8];
+                    Channel4_In_Filter.Value = Dataread[size + 9];
+                    Channel4_Out_Filter.Value = Dataread[size + 10];
+                    Channel4_CorrectionPrct.Value = Dataread[size + 11];
+                    Channel4_ScalePrcnt.Value = Dataread[size + 12];
                     ctlSlider4.ValueLimitHigh = Channel4_LimitHigh.Value;
                     ctlSlider4.ValueMaxVoltOUT = Channel4_Limit_Max.Value;
                     ctlSlider4.ValueOffset = Channel4_Offset.Value;
@@ -135,8 +135,8 @@ namespace Lambda_Simulator
                     // and 88 to 99 are not read.
                     size = 80;
                     checkbox_InputDeltaSet.Checked = is_bit_set(Dataread[size], 1);
-                    Freq_slide.Value = (double)Dataread[size + 1];
-                    BTShutdownTime.Value = (double)Dataread[size + 7];
+                    Freq_slide.Value = Dataread[size + 1];
+                    BTShutdownTime.Value = Dataread[size + 7];
                 }
                 timer1.Start();
             }
@@ -270,7 +270,7 @@ namespace Lambda_Simulator
                        ChunkByte = serialPort1.Read(DataToSend, TotalByteRead, _dataSize + 2 - TotalByteRead);
                        TotalByteRead += ChunkByte;
                        serialPort1.Write("#");
-                       EEPROM_ADDRESS.Value = (double)TotalByteRead;
+                       EEPROM_ADDRESS.Value = TotalByteRead;
                        EEPROM_ADDRESS.Update();
                        if (EEPROM_ADDRESS.Value > 0)
                        {
@@ -331,10 +331,10 @@ namespace Lambda_Simulator
                     {       //only blocks of 4 bytes are transmitted
                         // Each raw byte scales linearly to volts: 255 gives 5.0 V and 153 gives
                         // 3.0 V.
-                        dArray1[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray2[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray3[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray4[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
+                        dArray1[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray2[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray3[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray4[count] = DataToDecode[index++] * toVoltsRatio;
                         xData[count] = count;
                         count += 1;
                     }
@@ -374,10 +374,10 @@ namespace Lambda_Simulator
                     index = 0;
                     while (index < (size - 4))
                     {    //only blocks of 4 bytes are transmitted
-                        dArray1[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray2[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray3[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
-                        dArray4[count] = (double)(DataToDecode[index++] * 0.0196078431372549);//0.0196078431372549 = toVoltsRatio
+                        dArray1[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray2[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray3[count] = DataToDecode[index++] * toVoltsRatio;
+                        dArray4[count] = DataToDecode[index++] * toVoltsRatio;
                         xData[count] = count;
                         count += 1;
                     }
@@ -504,9 +504,7 @@ namespace Lambda_Simulator
             Byte crc; Int32 i;
             Int32 k = 0; Int32 j = 1;
             Int32 Chunk = 512;// increase until device send timeout again
-            DateTime Time;
-            DateTime time = DateTime.Now;
-            Time = new DateTime(time.Ticks);
+            DateTime Time = DateTime.Now;
 
             try
             {
@@ -542,7 +540,7 @@ namespace Lambda_Simulator
                         crc += myData[i];
 
                         progressBar1.Value = i;
-                        EEPROM_ADDRESS.Value = (double)i;
+                        EEPROM_ADDRESS.Value = i;
                         EEPROM_ADDRESS.Update();
 
                         // Full 512-byte chunks end at i = 511, 1023, ..., 24575. The i == 24576
@@ -669,7 +667,7 @@ namespace Lambda_Simulator
                         // into the catch and leaves timer1 stopped.
                         while (true)
                         {
-                            if (serialPort1.ReadByte() == (int)'x')
+                            if (serialPort1.ReadByte() == 'x')
                             {
                                 break;
                             }
@@ -693,8 +691,7 @@ namespace Lambda_Simulator
             // One byte shorter than the download buffer. DecodeXMLStream reads from index 0 with
             // no '>' header.
             Byte[] DataToSend = new Byte[24577];
-            Int32 size=0;
-            size = ReadDataFormXMLfile(ref DataToSend);
+            Int32 size = ReadDataFormXMLfile(ref DataToSend);
             // A size of 0 or less leaves the current plot unchanged.
             if(size >0)
             {
@@ -866,7 +863,7 @@ namespace Lambda_Simulator
             // CheckedChanged and starts communications.
             checkBoxStartStopComm.Checked = false;
 
-            if (searchResult.ToString().Length > 0)
+            if (searchResult.Length > 0)
             {
                 // A result containing "Object" is shown as the COMxx placeholder, and
                 // communications are not started. An empty result shows NoComm.
@@ -874,7 +871,7 @@ namespace Lambda_Simulator
                 {
                     searchResult = "COMxx";
                 }
-                comboBox1.Text = searchResult.ToString();
+                comboBox1.Text = searchResult;
                 if (searchResult != "COMxx")
                 {
                     checkBoxStartStopComm.Checked = true;
@@ -979,11 +976,11 @@ namespace Lambda_Simulator
                     {
                         // Calibration bytes are stored offset by 127: 127 reads as 0, 0 as -127
                         // and 255 as +128.
-                        numCh1Calibration.Value = (double)(Dataread[0] - 127);
-                        numCh2Calibration.Value = (double)(Dataread[1] - 127);
-                        numCh3Calibration.Value = (double)(Dataread[2] - 127);
-                        numCh4Calibration.Value = (double)(Dataread[3] - 127);
-                        numCALinput.Value = (double)(Dataread[4] - 127);
+                        numCh1Calibration.Value = Dataread[0] - 127;
+                        numCh2Calibration.Value = Dataread[1] - 127;
+                        numCh3Calibration.Value = Dataread[2] - 127;
+                        numCh4Calibration.Value = Dataread[3] - 127;
+                        numCALinput.Value = Dataread[4] - 127;
                     }
                     timer1.Start();
                 }

@@ -217,7 +217,7 @@ namespace Lambda_Simulator
                             {
                                 // Attribute 0 here is the xmlns value written by the two-argument
                                 // WriteStartElement, which carries the dump size.
-                                fileSize = int.Parse(xmlEEPROMread.GetAttribute(0).ToString());
+                                fileSize = int.Parse(xmlEEPROMread.GetAttribute(0));
                                 xmlEEPROMread.ReadBinHex(BinaryEEPROMData, 0, fileSize);
                             }
                         }
@@ -365,7 +365,7 @@ namespace Lambda_Simulator
         /// </summary>
         private bool is_bit_set(byte value, byte bitindex)
         {
-            return ((value & (1 << bitindex)) == 0 ? false : true);
+            return (value & (1 << bitindex)) != 0;
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace Lambda_Simulator
             {
                 // Factor is on a 0..10 scale. Example: Factor 3 gives 0.3, so output = 0.7 * input
                 // + 0.3 * previous; higher values smooth more.
-                Coef = Coef / (1 * 10);
+                Coef = Coef / 10;
                 return (inputValue * (1 - Coef)) + (prevValue * Coef);
             }
         }
@@ -565,7 +565,7 @@ namespace Lambda_Simulator
             }
             private static double FilterValue(double inputValue, double prevValue, double Coef)
             {
-                Coef = Coef / (1 * 10);
+                Coef = Coef / 10;
                 return (inputValue * (1 - Coef)) + (prevValue * Coef);
             }
         }

@@ -52,13 +52,11 @@ namespace Lambda_Simulator
 
         /// <summary>
         /// Pushes one value into the same item of all four channels, setting both the slider and
-        /// its numeric edit. The preset cells pass a null sender. Casting null succeeds, and the
-        /// cast result is never dereferenced.
+        /// its numeric edit. The preset cells pass a null sender.
         /// </summary>
         private void SetAllSlidersItemToValue(object sender, SliderItem item, double itemValue)
         {
             int v = 0;
-            var slider = (ctlSlider.ctlSlider)sender;
             try
             {
                 // Event firing is held off on all four sliders while their values are written. It
@@ -165,8 +163,6 @@ namespace Lambda_Simulator
         /// </summary>
         private void tabControlEX1_TabIndexChanged(object sender, EventArgs e)
         {
-            var firstTabName = tabControlEX1.TabPages[0].Name.ToString();
-
             if (tabControlEX1.SelectedTab.Name.Contains("1"))
             {
                 tabControlEX1.TabPages[0].ForeColor = Color.LightGray;
@@ -225,23 +221,23 @@ namespace Lambda_Simulator
                 switch (val)
                 {
                     case 1:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.9);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.9);
 
                         break;
                     case 2:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.85);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.85);
                         break;
                     case 3:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.8);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.8);
                         break;
                     case 4:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.75);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.75);
                         break;
                     case 5:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.7);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.7);
                         break;
                     case 6:
-                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, (double)0.65);
+                        SetAllSlidersItemToValue(null, SliderItem.LIMIT_HIGH, 0.65);
                         break;
                 }
 

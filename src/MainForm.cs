@@ -42,9 +42,9 @@ namespace Lambda_Simulator
 
                     ctlSlider1.Left = 0;
                     // Each slider starts one pixel right of its line's border.
-                    ctlSlider2.Left = lineShape2.X1 + (int)lineShape2.BorderWidth + 1;
-                    ctlSlider3.Left = lineShape3.X1 + (int)lineShape3.BorderWidth + 1;
-                    ctlSlider4.Left = lineShape4.X1 + (int)lineShape4.BorderWidth + 1;
+                    ctlSlider2.Left = lineShape2.X1 + lineShape2.BorderWidth + 1;
+                    ctlSlider3.Left = lineShape3.X1 + lineShape3.BorderWidth + 1;
+                    ctlSlider4.Left = lineShape4.X1 + lineShape4.BorderWidth + 1;
                     //adjust the Logo/Background
                     pictLogo.Height = lblReleaseInfo.Top - pictLogo.Top;
                     // The rectangle is one pixel larger than the button on every side, which
@@ -104,7 +104,7 @@ namespace Lambda_Simulator
                     // make a visable string out of it
                     string tekstur = new string(data);
                     // Display it
-                    textBox1.Text = tekstur.ToString();
+                    textBox1.Text = tekstur;
                     // retrieve firmware version
                     int firstFirmware = tekstur.IndexOf("Firmware");
                     string[] splitFirmware = new string[2] { "Firmware ", " " };
@@ -266,36 +266,36 @@ namespace Lambda_Simulator
                         myLogFile.Write(DataBufferIN, 0, NumOfCharToReceive);
                     }
                     //A new value is calculated for each channel
-                    Uout[0] = (double)(DataBufferIN[0] * (5.0 / 255)); //inverting calc of the mcu....
+                    Uout[0] = DataBufferIN[0] * toVoltsRatio; //inverting calc of the mcu....
                     ctlSlider1.ValueVoltOUT = Uout[0];
-                    Uout[1] = (double)(DataBufferIN[1] * (5.0 / 255));
+                    Uout[1] = DataBufferIN[1] * toVoltsRatio;
                     ctlSlider2.ValueVoltOUT = Uout[1];
-                    Uout[2] = (double)(DataBufferIN[2] * (5.0 / 255));
+                    Uout[2] = DataBufferIN[2] * toVoltsRatio;
                     ctlSlider3.ValueVoltOUT = Uout[2];
-                    Uout[3] = (double)(DataBufferIN[3] * (5.0 / 255));
+                    Uout[3] = DataBufferIN[3] * toVoltsRatio;
                     ctlSlider4.ValueVoltOUT = Uout[3];
 
-                    Uin[0] = (double)(DataBufferIN[4] * (5.0 / 255));
+                    Uin[0] = DataBufferIN[4] * toVoltsRatio;
                     ctlSlider1.ValueVoltIN = Uin[0];
-                    Uin[1] = (double)(DataBufferIN[5] * (5.0 / 255));
+                    Uin[1] = DataBufferIN[5] * toVoltsRatio;
                     ctlSlider2.ValueVoltIN = Uin[1];
-                    Uin[2] = (double)(DataBufferIN[6] * (5.0 / 255));
+                    Uin[2] = DataBufferIN[6] * toVoltsRatio;
                     ctlSlider3.ValueVoltIN = Uin[2];
-                    Uin[3] = (double)(DataBufferIN[7] * (5.0 / 255));
+                    Uin[3] = DataBufferIN[7] * toVoltsRatio;
                     ctlSlider4.ValueVoltIN = Uin[3];
                     // Bytes 9 and 8 form the day count, byte 10 the hours and byte 11 the minutes.
                     // Example: byte 9 = 1 and byte 8 = 44 show "300 D".
                     if (is_bit_set(DataBufferIN[14], 7))
                     {
                         //status bit 7 set: the runtime counter is sent instead of the battery voltage
-                        txt_Runtime.Text = (((int)DataBufferIN[9]) * 256 + DataBufferIN[8]).ToString() + " D " +
+                        txt_Runtime.Text = (DataBufferIN[9] * 256 + DataBufferIN[8]).ToString() + " D " +
                                                 DataBufferIN[10].ToString() + " H " + DataBufferIN[11].ToString() + " M";
 
                     }
                     else
                     {
                         //Battery Voltage
-                        UbattNum.Value = ((((int)DataBufferIN[9]) * 256 + DataBufferIN[8]) * (5.0 / 1023));
+                        UbattNum.Value = ((DataBufferIN[9] * 256 + DataBufferIN[8]) * (5.0 / 1023));
 
                         // Shifts from the top down so each slot is copied before it is
                         // overwritten. This runs before Ubatt[0] takes the new reading, so the
@@ -312,7 +312,7 @@ namespace Lambda_Simulator
                         // Bytes 8 (low) and 9 (high) form a reading at 5/1023 V per count.
                         // UbattNum above shows that unscaled voltage, and this value is scaled by
                         // 3.2. Example: high 0x02, low 0x80 gives 640 counts, 3.128 V, 10.01 V.
-                        Ubatt[0] = ((((int)DataBufferIN[9]) * 256 + DataBufferIN[8]) * (5.0 / 1023)) * 3.2;
+                        Ubatt[0] = ((DataBufferIN[9] * 256 + DataBufferIN[8]) * (5.0 / 1023)) * 3.2;
                         if (UBatt_ForCalibration.Visible)
                         {
                             UBatt_ForCalibration.Value = Ubatt[0];
@@ -321,8 +321,8 @@ namespace Lambda_Simulator
                         BatteryValueTank.Value = Ubatt.Average();
                     }
                     //current eeprom address must be evaluated
-                    EEPROM_ADDRESS.Value = (double)(DataBufferIN[13] * 256 + DataBufferIN[12]); //this is what is shown in the hexview
-                    BinaryView.Value = (double)DataBufferIN[14];
+                    EEPROM_ADDRESS.Value = DataBufferIN[13] * 256 + DataBufferIN[12]; //this is what is shown in the hexview
+                    BinaryView.Value = DataBufferIN[14];
 
                     // The bar shows how far the address is past 1024, e.g. address 1500 gives 476.
                     // At 1024 or below the bar is left unchanged.
@@ -431,7 +431,7 @@ namespace Lambda_Simulator
 
         bool is_bit_set(byte value, byte bitindex)
         {
-            return (((value & (1 << bitindex)) != 0) ? true : false);
+            return (value & (1 << bitindex)) != 0;
         }
 
         void ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
@@ -625,7 +625,7 @@ namespace Lambda_Simulator
 
                 for (int i = 0; i != 100; i++)
                 {
-                    MyChecksum = (byte)(MyChecksum + (byte)TXChannelSettings[i]);
+                    MyChecksum = (byte)(MyChecksum + TXChannelSettings[i]);
                 }
                 picWaves.Image = Lambda_Simulator.Properties.Resources.Radiowaves_step3; picWaves.Update();
 
