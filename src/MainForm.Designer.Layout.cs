@@ -28,7 +28,7 @@ namespace Lambda_Simulator {
         /// </summary>
         private void InitializeComponentPart6()
         {
-            System.ComponentModel.ComponentResourceManager basedocument = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.Controls.Add(this.groupBox18);
             this.Controls.Add(this.GetUserValues);
             this.Controls.Add(this.picWaves);
@@ -70,11 +70,11 @@ namespace Lambda_Simulator {
             this.Controls.Add(this.shapeContainer2);
             this.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Icon = (Icon)basedocument.GetObject("$this.Icon");
+            this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "CLS Control Studio";
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new EventHandler(this.MainForm_Load);
 
             ((ISupportInitialize)this.UbattNum).EndInit();

@@ -235,7 +235,7 @@ namespace Lambda_Simulator
         private void GET_EEPROM_Click(object sender, EventArgs e)
         {
             // Sized for the header, 24576 recording bytes and the trailing CRC byte.
-            Byte[] DataToSend = new Byte[24578];
+            Byte[] DataReceived = new Byte[24578];
             Int32 ChunkByte = 0, TotalByteRead = 0, _dataSize = 24576;
 
             try
@@ -267,7 +267,7 @@ namespace Lambda_Simulator
                    // throws into the catch.
                    while (TotalByteRead !=_dataSize+2)
                    {
-                       ChunkByte = serialPort1.Read(DataToSend, TotalByteRead, _dataSize + 2 - TotalByteRead);
+                       ChunkByte = serialPort1.Read(DataReceived, TotalByteRead, _dataSize + 2 - TotalByteRead);
                        TotalByteRead += ChunkByte;
                        serialPort1.Write("#");
                        EEPROM_ADDRESS.Value = TotalByteRead;
@@ -282,9 +282,9 @@ namespace Lambda_Simulator
 
                     // A download that does not start with '>' is dropped with no decoding and no
                     // message.
-                    if (DataToSend[0] == 0x3E)
+                    if (DataReceived[0] == 0x3E)
                     {
-                        DecodeInputStream(DataToSend, TotalByteRead);
+                        DecodeInputStream(DataReceived, TotalByteRead);
                         PLOT_Waves();
                     }
                     Cursor.Current = Cursors.Default;
@@ -405,20 +405,20 @@ namespace Lambda_Simulator
                 dArray3 = flt.filterData(dArray3);
                 dArray4 = flt.filterData(dArray4);
                 //------------------------------Filter test
-                AnalogWaveform<double> waveform = AnalogWaveform<double>.FromArray1D(dArray1);
-                AnalogWaveform<double> waveform1 = AnalogWaveform<double>.FromArray1D(dArray2);
-                AnalogWaveform<double> waveform2 = AnalogWaveform<double>.FromArray1D(dArray3);
-                AnalogWaveform<double> waveform3 = AnalogWaveform<double>.FromArray1D(dArray4);
-                waveform.Timing = WaveformTiming.CreateWithRegularInterval(TimeSpan.FromSeconds(0d));
+                AnalogWaveform<double> waveform1 = AnalogWaveform<double>.FromArray1D(dArray1);
+                AnalogWaveform<double> waveform2 = AnalogWaveform<double>.FromArray1D(dArray2);
+                AnalogWaveform<double> waveform3 = AnalogWaveform<double>.FromArray1D(dArray3);
+                AnalogWaveform<double> waveform4 = AnalogWaveform<double>.FromArray1D(dArray4);
                 waveform1.Timing = WaveformTiming.CreateWithRegularInterval(TimeSpan.FromSeconds(0d));
                 waveform2.Timing = WaveformTiming.CreateWithRegularInterval(TimeSpan.FromSeconds(0d));
                 waveform3.Timing = WaveformTiming.CreateWithRegularInterval(TimeSpan.FromSeconds(0d));
-                waveform.UnitDescription = "Volts";
+                waveform4.Timing = WaveformTiming.CreateWithRegularInterval(TimeSpan.FromSeconds(0d));
+                waveform1.UnitDescription = "Volts";
                 waveformGraph1.ClearData();
-                waveformGraph1.Plots[0].PlotWaveform(waveform);
-                waveformGraph1.Plots[1].PlotWaveform(waveform1);
-                waveformGraph1.Plots[2].PlotWaveform(waveform2);
-                waveformGraph1.Plots[3].PlotWaveform(waveform3);
+                waveformGraph1.Plots[0].PlotWaveform(waveform1);
+                waveformGraph1.Plots[1].PlotWaveform(waveform2);
+                waveformGraph1.Plots[2].PlotWaveform(waveform3);
+                waveformGraph1.Plots[3].PlotWaveform(waveform4);
                 // 1024 * 6 = 6144, the number of four-byte groups in a 24576-byte recording.
                 waveformGraph1.Plots[0].HistoryCapacity = 1024 * 6;
             }
@@ -690,12 +690,12 @@ namespace Lambda_Simulator
         {
             // One byte shorter than the download buffer. DecodeXMLStream reads from index 0 with
             // no '>' header.
-            Byte[] DataToSend = new Byte[24577];
-            Int32 size = ReadDataFormXMLfile(ref DataToSend);
+            Byte[] DataFromFile = new Byte[24577];
+            Int32 size = ReadDataFormXMLfile(ref DataFromFile);
             // A size of 0 or less leaves the current plot unchanged.
             if(size >0)
             {
-                DecodeXMLStream(DataToSend, size);
+                DecodeXMLStream(DataFromFile, size);
                 PLOT_Waves();
             }
         }
@@ -916,7 +916,7 @@ namespace Lambda_Simulator
                 return ex.Message;
             }
         }
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pictLogo_Click(object sender, EventArgs e)
         {
             AboutBox1 aboutBox = new AboutBox1();
             aboutBox.ShowDialog();
@@ -934,12 +934,12 @@ namespace Lambda_Simulator
         {
             AxCWUIControlsLib.AxCWSlide axSlide = (AxCWUIControlsLib.AxCWSlide)sender;
             axSlideOldValue = axSlide.Value;
-            l.Visible = true;
+            sliderGuideLine.Visible = true;
         }
 
         private void axSlideLambdaX_MouseUpEvent(object sender, AxCWUIControlsLib._DCWSlideEvents_MouseUpEvent e)
         {
-            l.Visible = false;
+            sliderGuideLine.Visible = false;
         }
 
         private void label118_Click(object sender, EventArgs e)

@@ -176,9 +176,9 @@ namespace Lambda_Simulator
         /// Showing the simulator clears its eight channel boxes first, so it always opens with
         /// every input and output unchecked. Hiding it sends a reset if the serial port is open.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkBox_ShowSimulator_CheckedChanged(object sender, EventArgs e)
         {
-            byte[] str = new byte[10];
+            byte[] zeros = new byte[10];
             try
             {
 
@@ -210,12 +210,12 @@ namespace Lambda_Simulator
                         serialPort1.Write("J");
                         Thread.Sleep(20);
 
-                        // Nine zero bytes follow "J", written one at a time. The tenth byte of str
+                        // Nine zero bytes follow "J", written one at a time. The tenth byte of zeros
                         // is never sent.
                         for (int i = 0; i != 9; i++)
                         {
-                            str[i] = 0;
-                            serialPort1.Write(str, i, 1);
+                            zeros[i] = 0;
+                            serialPort1.Write(zeros, i, 1);
                         }
 
                         timer1.Enabled = true;

@@ -161,7 +161,7 @@ namespace Lambda_Simulator
         /// or 3. A name holding two of these digits matches several blocks. At least three pages
         /// must exist, or the indexing below throws.
         /// </summary>
-        private void tabControlEX1_TabIndexChanged(object sender, EventArgs e)
+        private void tabControlEX1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tabControlEX1.SelectedTab.Name.Contains("1"))
             {
@@ -547,27 +547,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_Limit_Max_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_Limit_Max)
+                    if (changedEdit != Channel1_Limit_Max)
                     {
-                        Channel1_Limit_Max.Value = deps.Value;
+                        Channel1_Limit_Max.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_Limit_Max)
+                    if (changedEdit != Channel2_Limit_Max)
                     {
-                        Channel2_Limit_Max.Value = deps.Value;
+                        Channel2_Limit_Max.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_Limit_Max)
+                    if (changedEdit != Channel3_Limit_Max)
                     {
-                        Channel3_Limit_Max.Value = deps.Value;
+                        Channel3_Limit_Max.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_Limit_Max)
+                    if (changedEdit != Channel4_Limit_Max)
                     {
-                        Channel4_Limit_Max.Value = deps.Value;
+                        Channel4_Limit_Max.Value = changedEdit.Value;
                     }
                 }
             }
@@ -580,27 +580,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_Amplitude_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_Out_Filter)
+                    if (changedEdit != Channel1_Out_Filter)
                     {
-                        Channel1_Out_Filter.Value = deps.Value;
+                        Channel1_Out_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_Out_Filter)
+                    if (changedEdit != Channel2_Out_Filter)
                     {
-                        Channel2_Out_Filter.Value = deps.Value;
+                        Channel2_Out_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_Out_Filter)
+                    if (changedEdit != Channel3_Out_Filter)
                     {
-                        Channel3_Out_Filter.Value = deps.Value;
+                        Channel3_Out_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_Out_Filter)
+                    if (changedEdit != Channel4_Out_Filter)
                     {
-                        Channel4_Out_Filter.Value = deps.Value;
+                        Channel4_Out_Filter.Value = changedEdit.Value;
                     }
                 }
             }
@@ -612,27 +612,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_LimitHigh_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_LimitHigh)
+                    if (changedEdit != Channel1_LimitHigh)
                     {
-                        Channel1_LimitHigh.Value = deps.Value;
+                        Channel1_LimitHigh.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_LimitHigh)
+                    if (changedEdit != Channel2_LimitHigh)
                     {
-                        Channel2_LimitHigh.Value = deps.Value;
+                        Channel2_LimitHigh.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_LimitHigh)
+                    if (changedEdit != Channel3_LimitHigh)
                     {
-                        Channel3_LimitHigh.Value = deps.Value;
+                        Channel3_LimitHigh.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_LimitHigh)
+                    if (changedEdit != Channel4_LimitHigh)
                     {
-                        Channel4_LimitHigh.Value = deps.Value;
+                        Channel4_LimitHigh.Value = changedEdit.Value;
                     }
                 }
             }
@@ -644,27 +644,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_ScaleProcents_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_ScalePrcnt)
+                    if (changedEdit != Channel1_ScalePrcnt)
                     {
-                        Channel1_ScalePrcnt.Value = deps.Value;
+                        Channel1_ScalePrcnt.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_ScalePrcnt)
+                    if (changedEdit != Channel2_ScalePrcnt)
                     {
-                        Channel2_ScalePrcnt.Value = deps.Value;
+                        Channel2_ScalePrcnt.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_ScalePrcnt)
+                    if (changedEdit != Channel3_ScalePrcnt)
                     {
-                        Channel3_ScalePrcnt.Value = deps.Value;
+                        Channel3_ScalePrcnt.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_ScalePrcnt)
+                    if (changedEdit != Channel4_ScalePrcnt)
                     {
-                        Channel4_ScalePrcnt.Value = deps.Value;
+                        Channel4_ScalePrcnt.Value = changedEdit.Value;
                     }
                 }
             }
@@ -676,27 +676,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_LowLevelValue_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_LowLevel)
+                    if (changedEdit != Channel1_LowLevel)
                     {
-                        Channel1_LowLevel.Value = deps.Value;
+                        Channel1_LowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_LowLevel)
+                    if (changedEdit != Channel2_LowLevel)
                     {
-                        Channel2_LowLevel.Value = deps.Value;
+                        Channel2_LowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_LowLevel)
+                    if (changedEdit != Channel3_LowLevel)
                     {
-                        Channel3_LowLevel.Value = deps.Value;
+                        Channel3_LowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_LowLevel)
+                    if (changedEdit != Channel4_LowLevel)
                     {
-                        Channel4_LowLevel.Value = deps.Value;
+                        Channel4_LowLevel.Value = changedEdit.Value;
                     }
                 }
             }
@@ -708,27 +708,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_LowLevelTime_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_LowLevelTime)
+                    if (changedEdit != Channel1_LowLevelTime)
                     {
-                        Channel1_LowLevelTime.Value = deps.Value;
+                        Channel1_LowLevelTime.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_LowLevelTime)
+                    if (changedEdit != Channel2_LowLevelTime)
                     {
-                        Channel2_LowLevelTime.Value = deps.Value;
+                        Channel2_LowLevelTime.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_LowLevelTime)
+                    if (changedEdit != Channel3_LowLevelTime)
                     {
-                        Channel3_LowLevelTime.Value = deps.Value;
+                        Channel3_LowLevelTime.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_LowLevelTime)
+                    if (changedEdit != Channel4_LowLevelTime)
                     {
-                        Channel4_LowLevelTime.Value = deps.Value;
+                        Channel4_LowLevelTime.Value = changedEdit.Value;
                     }
                 }
             }
@@ -740,27 +740,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_Filtering_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_In_Filter)
+                    if (changedEdit != Channel1_In_Filter)
                     {
-                        Channel1_In_Filter.Value = deps.Value;
+                        Channel1_In_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_In_Filter)
+                    if (changedEdit != Channel2_In_Filter)
                     {
-                        Channel2_In_Filter.Value = deps.Value;
+                        Channel2_In_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_In_Filter)
+                    if (changedEdit != Channel3_In_Filter)
                     {
-                        Channel3_In_Filter.Value = deps.Value;
+                        Channel3_In_Filter.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_In_Filter)
+                    if (changedEdit != Channel4_In_Filter)
                     {
-                        Channel4_In_Filter.Value = deps.Value;
+                        Channel4_In_Filter.Value = changedEdit.Value;
                     }
                 }
             }
@@ -772,28 +772,28 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_SetPoint_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_Offset)
+                    if (changedEdit != Channel1_Offset)
                     {
-                        Channel1_Offset.Value = deps.Value;
+                        Channel1_Offset.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_Offset)
+                    if (changedEdit != Channel2_Offset)
                     {
-                        Channel2_Offset.Value = deps.Value;
+                        Channel2_Offset.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_Offset)
+                    if (changedEdit != Channel3_Offset)
                     {
-                        Channel3_Offset.Value = deps.Value;
+                        Channel3_Offset.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_Offset)
+                    if (changedEdit != Channel4_Offset)
                     {
-                        Channel4_Offset.Value = deps.Value;
+                        Channel4_Offset.Value = changedEdit.Value;
                     }
                 }
             }
@@ -805,27 +805,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_LimitLow_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_LimitLow)
+                    if (changedEdit != Channel1_LimitLow)
                     {
-                        Channel1_LimitLow.Value = deps.Value;
+                        Channel1_LimitLow.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_LimitLow)
+                    if (changedEdit != Channel2_LimitLow)
                     {
-                        Channel2_LimitLow.Value = deps.Value;
+                        Channel2_LimitLow.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_LimitLow)
+                    if (changedEdit != Channel3_LimitLow)
                     {
-                        Channel3_LimitLow.Value = deps.Value;
+                        Channel3_LimitLow.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_LimitLow)
+                    if (changedEdit != Channel4_LimitLow)
                     {
-                        Channel4_LimitLow.Value = deps.Value;
+                        Channel4_LimitLow.Value = changedEdit.Value;
                     }
                 }
             }
@@ -838,27 +838,27 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_TriggerLowLevel_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
 
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_TriggerLowLevel)
+                    if (changedEdit != Channel1_TriggerLowLevel)
                     {
-                        Channel1_TriggerLowLevel.Value = deps.Value;
+                        Channel1_TriggerLowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_TriggerLowLevel)
+                    if (changedEdit != Channel2_TriggerLowLevel)
                     {
-                        Channel2_TriggerLowLevel.Value = deps.Value;
+                        Channel2_TriggerLowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_TriggerLowLevel)
+                    if (changedEdit != Channel3_TriggerLowLevel)
                     {
-                        Channel3_TriggerLowLevel.Value = deps.Value;
+                        Channel3_TriggerLowLevel.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_TriggerLowLevel)
+                    if (changedEdit != Channel4_TriggerLowLevel)
                     {
-                        Channel4_TriggerLowLevel.Value = deps.Value;
+                        Channel4_TriggerLowLevel.Value = changedEdit.Value;
                     }
                 }
             }
@@ -870,26 +870,26 @@ namespace Lambda_Simulator
         /// </summary>
         private void ChannelXX_CorrectionPrct_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            var deps = (NumericEdit)sender;
+            var changedEdit = (NumericEdit)sender;
             try
             {
                 if (checkBoxLinkAll.Checked)
                 {
-                    if (deps != Channel1_CorrectionPrct)
+                    if (changedEdit != Channel1_CorrectionPrct)
                     {
-                        Channel1_CorrectionPrct.Value = deps.Value;
+                        Channel1_CorrectionPrct.Value = changedEdit.Value;
                     }
-                    if (deps != Channel2_CorrectionPrct)
+                    if (changedEdit != Channel2_CorrectionPrct)
                     {
-                        Channel2_CorrectionPrct.Value = deps.Value;
+                        Channel2_CorrectionPrct.Value = changedEdit.Value;
                     }
-                    if (deps != Channel3_CorrectionPrct)
+                    if (changedEdit != Channel3_CorrectionPrct)
                     {
-                        Channel3_CorrectionPrct.Value = deps.Value;
+                        Channel3_CorrectionPrct.Value = changedEdit.Value;
                     }
-                    if (deps != Channel4_CorrectionPrct)
+                    if (changedEdit != Channel4_CorrectionPrct)
                     {
-                        Channel4_CorrectionPrct.Value = deps.Value;
+                        Channel4_CorrectionPrct.Value = changedEdit.Value;
                     }
                 }
             }

@@ -673,7 +673,7 @@ namespace Lambda_Simulator
             }
         } //end button setup values     
       
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Ensure the Communications Timer is stopped, before closing this program
             timer1.Enabled = false;

@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The connection, live values, settings and mode jobs of the main window, against the CLS1
+    /// The connection, live values, settings and mode features of the main window, against the CLS1
     /// stand-in, and the error paths against a FakeDevice that the test answers itself.
     /// </summary>
     public class DeviceTests

@@ -84,7 +84,7 @@ namespace Tests
             using (var app = new App())
             {
                 AxCWSlide slide = Inner(app.Field<Slider>("ctlSlider3"), "axCWSlide_Right");
-                var line = app.Field<Control>("l");
+                var line = app.Field<Control>("sliderGuideLine");
                 int x = slide.Width - 6, y = PointerY(slide, 0.9);
                 Assert.False(Ui.Get(() => line.Visible));
                 Ui.Run(() => Ui.Mouse(slide, "Down", x, y));

@@ -131,7 +131,7 @@ namespace Lambda_Simulator.Simulator
         }
 
         // Simulaton channel 1 input enable or disable
-        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        private void cb_CH1in_CheckedChanged(object sender, System.EventArgs e)
         {
             // Enabled follows the box on every toggle, both on and off.
             simChannel1.Enabled = cb_CH1in.Checked;
@@ -429,7 +429,7 @@ namespace Lambda_Simulator.Simulator
             this.cb_CH1in.TabIndex = 8;
             this.cb_CH1in.Text = "ON";
             this.cb_CH1in.UseVisualStyleBackColor = true;
-            this.cb_CH1in.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cb_CH1in.CheckedChanged += new System.EventHandler(this.cb_CH1in_CheckedChanged);
             // 
             // cb_CH2in
             // 
